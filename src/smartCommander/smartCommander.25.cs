@@ -714,15 +714,6 @@ namespace smartCommander
             CR_LF,
             Custom
         }
-
-        public enum ResponseType
-        {
-            Undefined,
-            Request,
-            ModuleResponse,
-            DataIndication,
-            OtherIndication
-        }
         #endregion
     }
 }

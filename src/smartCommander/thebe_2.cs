@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Threading.Channels;
 using System.Media;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.Resources;

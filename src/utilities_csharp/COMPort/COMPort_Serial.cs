@@ -184,8 +184,9 @@ namespace utilities_csharp.COMPort
 
             // Konfiguriert COM Port
             serialport = new SerialPort(selectedComPort, baudrate, parity, databit, stopbit);
-            // Bytes with a parity error are passed through unchanged rather than replaced.
-            serialport.ParityReplace = 0;
+            // Bytes with a parity error are passed through unchanged rather than replaced. Mono does
+            // not implement this setting and throws; its ports then keep their default.
+            try { serialport.ParityReplace = 0; } catch (NotImplementedException) { }
             serialport.ReadTimeout = 1000; // timeout of 1 s (maybe different than the other devcices)
             serialport.Handshake = handshake;
 
@@ -500,9 +501,10 @@ namespace utilities_csharp.COMPort
             try
             {
                 uartRxThread_iswaiting = true;
-                // Sleeps until the DataReceived handler calls Interrupt; no other path wakes this
-                // thread.
-                System.Threading.Thread.Sleep(Timeout.Infinite);
+                // Sleeps until the DataReceived handler calls Interrupt, or at most 10 ms, so the
+                // thread also polls for data where that event is never raised (Mono).
+                System.Threading.Thread.Sleep(10);
+                uartRxThread_iswaiting = false;
                 // kein blocking wait bis der Event stattfindet, daher wird beim Event Event_DataReceivedHandler_serialport ein Interrupt erstellt da innerhalb vom Sleep aber noch der normale Task Code O.o ausgeführt wird einfach einen nochmaligen interrupt machen
             }
             catch (ThreadInterruptedException)

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 
 namespace utilities_csharp.general
 {
-    class ascii_hex
+    static class ascii_hex
     {
         /// <summary>
         /// Changes the given array in place and returns the same array, so the caller's buffer is
@@ -25,13 +25,13 @@ namespace utilities_csharp.general
             return buf;
         }
 
-        public static bool OnlyHexInString(string text)
+        public static bool OnlyHexInString(this string text)
         {
             // Needs at least one hex digit and nothing else; empty string returns false.
             return Regex.IsMatch(text, @"\A\b[0-9a-fA-F]+\b\Z");    //Match[0-9a-fA - F], whole word
         }
 
-        public static bool OnlyDecInString(string text)
+        public static bool OnlyDecInString(this string text)
         {
             return Regex.IsMatch(text, @"^[0-9]+$");    //Match[0-9]  whole word
         }
@@ -49,7 +49,7 @@ namespace utilities_csharp.general
         {
             return Hex2Ascii(new byte[] { b });
         }
-        public static string Hex2Ascii_Filtered(byte b)
+        public static string Hex2Ascii_Filtered(this byte b)
         {
             return Hex2Ascii_Filtered(new byte[] { b });
         }
@@ -92,7 +92,7 @@ namespace utilities_csharp.general
             }
             return retVal;
         }
-        public static byte[] Hex2Hex(string hexString)
+        public static byte[] Hex2Hex(this string hexString)
         {
             // Odd length throws; non-hex digits make Convert.ToByte throw as well.
             if (hexString.Length % 2 == 1)
@@ -108,7 +108,7 @@ namespace utilities_csharp.general
             return arr;
         }
 
-        public static byte[] Ascii2Hex(string str)
+        public static byte[] Ascii2Hex(this string str)
         {
             // Characters outside ASCII become '?' (63).
             return new ASCIIEncoding().GetBytes(str); ;
