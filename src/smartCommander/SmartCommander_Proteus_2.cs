@@ -2,6 +2,7 @@ using System.IO.Ports;
 using System.Diagnostics;
 using System.Text;
 using utilities_csharp;
+using general = utilities_csharp.general;
 
 namespace smartCommander
 {

@@ -7,20 +7,14 @@ using System.Windows.Forms;
 using utilities_csharp.general;
 using System.Runtime.Versioning;
 
-using psoc5LPSmartCommander;
-using psoc62SmartCommander;
 
-using downloader;
 using System.ComponentModel.Design.Serialization;
-using static smartCommander.proteuse;
 
-using nrf52wsnLibraryAccess;
 using smartCommander;
 using System.Runtime;
 
 using Microsoft.Win32;
 using System.ComponentModel.Design;
-using stephanoLibraryAccess;
 
 namespace smartCommander
 {

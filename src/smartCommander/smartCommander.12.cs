@@ -1,9 +1,7 @@
-using center_msgbox;
 using System.Diagnostics;
 using utilities_csharp.general;
 using static GlobalData.GlobalVar;
 using static utilities_csharp.general.general;
-using static utilities_csharp.general.specializedMessage;
 
 namespace smartCommander
 {

@@ -11,7 +11,6 @@ using System.Runtime.ExceptionServices;
 using System.Net.Security;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.Collections.Concurrent;
-using System.Reflection.PortableExecutable;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 // tarvos1
 using static smartCommander.tarvos_1;

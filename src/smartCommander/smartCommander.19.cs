@@ -11,7 +11,6 @@ using System.Collections.Concurrent;
 using System.Drawing.Text;
 using System.Runtime;
 using System.Runtime.CompilerServices;
-using static smartCommander.GlobalData;
 
 namespace smartCommander
 {

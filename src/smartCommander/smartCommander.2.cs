@@ -6,28 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Runtime.Versioning;
-using metis_e;
-using transparent_cross_compile;
-using tarvos_3;
-using proteus_3;
-using proteus_4;
-using proteus_e;
-using telesto_3;
-using thebe_2;
-using themisto_1;
-using tarvos_1;
-using tarvos_2;
-using telesto_1;
-using telesto_2;
-using thebe_1;
-using titania;
-using thadeus;
-using thalassa;
-using triton;
-using proteus_2;
-using thyone_1;
-using stephano_1;
-using daphnis_1;
 using System.Threading;
 
 using utilities_csharp.general;
@@ -38,7 +16,6 @@ namespace smartCommander
     public partial class smartCommander : Form
     {
 
-        Int32 lineBreakLength;
 
         #region UART Connection Status
         /// <summary>

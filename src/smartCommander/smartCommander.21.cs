@@ -120,7 +120,7 @@ namespace smartCommander
                     packet receivedPacket = null;
                     // The wait uses the module's own timeout, and invalid-packet messages are not
                     // printed for replies to data requests.
-                    Transmission_Errors transmission_Error = this.transmitPacket(toSend, timeoutValue: this.themisto1Obj.TIME_OUT_MS, transparentmodeETX: 64, ref receivedPacket, printPacketInvalidMessage: false);
+                    Transmission_Errors transmission_Error = this.transmitPacket(toSend, this.themisto1Obj.TIME_OUT_MS, 64, ref receivedPacket, false);
                     timer.Stop();
                     // An error stops the rest of the series; the packets already sent stay in the
                     // log.
@@ -208,7 +208,7 @@ namespace smartCommander
             packet toSend = this.thyone1Obj.getCmdGetState();
             this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
             packet receivedPacket = null;
-            this.transmitPacket(toSend, timeoutValue: this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
+            this.transmitPacket(toSend, this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
             FlushMouseMessages();
         }
 
@@ -217,7 +217,7 @@ namespace smartCommander
             packet toSend = this.thyone1Obj.getCmdReset();
             this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
             packet receivedPacket = null;
-            this.transmitPacket(toSend, timeoutValue: this.thyone1Obj.TIME_OUT_MS, transparentmodeETX: 115, ref receivedPacket, printPacketInvalidMessage: false);
+            this.transmitPacket(toSend, this.thyone1Obj.TIME_OUT_MS, 115, ref receivedPacket, false);
             FlushMouseMessages();
         }
 
@@ -226,7 +226,7 @@ namespace smartCommander
             packet toSend = this.thyone1Obj.getCmdSleep();
             this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
             packet receivedPacket = null;
-            this.transmitPacket(toSend, timeoutValue: this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
+            this.transmitPacket(toSend, this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
             FlushMouseMessages();
         }
 
@@ -235,7 +235,7 @@ namespace smartCommander
             packet toSend = this.thyone1Obj.getCmdFacRst();
             this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
             packet receivedPacket = null;
-            this.transmitPacket(toSend, timeoutValue: this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
+            this.transmitPacket(toSend, this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
             FlushMouseMessages();
         }
 
@@ -257,7 +257,7 @@ namespace smartCommander
             packet toSend = this.thyone1Obj.getCmdBootloader();
             this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
             packet receivedPacket = null;
-            this.transmitPacket(toSend, timeoutValue: this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
+            this.transmitPacket(toSend, this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
             FlushMouseMessages();
         }
 
@@ -266,7 +266,7 @@ namespace smartCommander
             packet toSend = this.thyone1Obj.getCmdTranspSwitch();
             this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
             packet receivedPacket = null;
-            this.transmitPacket(toSend, timeoutValue: this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
+            this.transmitPacket(toSend, this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
             FlushMouseMessages();
         }
 
@@ -278,7 +278,7 @@ namespace smartCommander
             packet toSend = this.thyone1Obj.getRTSetChannel(ch);
             this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
             packet receivedPacket = null;
-            this.transmitPacket(toSend, timeoutValue: this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
+            this.transmitPacket(toSend, this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
             FlushMouseMessages();
         }
 
@@ -290,7 +290,7 @@ namespace smartCommander
                 toSend = this.thyone1Obj.getUserSettingGet((byte)u);
             this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
             packet receivedPacket = null;
-            this.transmitPacket(toSend, timeoutValue: this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
+            this.transmitPacket(toSend, this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
             FlushMouseMessages();
         }
 
@@ -662,7 +662,7 @@ namespace smartCommander
             // point.
             this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
             packet receivedPacket = null;
-            this.transmitPacket(toSend, timeoutValue: this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
+            this.transmitPacket(toSend, this.thyone1Obj.TIME_OUT_MS, ref receivedPacket);
             FlushMouseMessages();
         }
     }

@@ -6,15 +6,11 @@ using System.Net.NetworkInformation;
 using System.Reflection.Emit;
 using System.Security.Authentication;
 using System.Windows.Forms;
-using thyone_1;
+using static smartCommander.thyone_1;
 using static GlobalData.GlobalVar;
 using static GlobalData.PortData;
 
 // namespace refs
-using static smartCommander.AccessPort;
-using static smartCommander.Controls;
-using static smartCommander.Formatting;
-using static smartCommander.Helpers;
 
 namespace smartCommander
 {

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using packet_handler;
 using utilities_csharp;
 using utilities_csharp.general;
 
@@ -506,9 +505,9 @@ namespace smartCommander
                                 {
                                     payload2index(ref echo2_packetid, payload);
                                     toSend = proteus2Obj.getCmdDataReq(	payload, payloadlen);
-                                    // Here any result other than No_error is reported, while most
+                                    // Here any result other than OK is reported, while most
                                     // of the other module cases report only a timeout.
-                                    if (transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, 196, ref received, false) != Transmission_Errors.No_error)
+                                    if (transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, 196, ref received, false) != Transmission_Errors.OK)
                                     {
                                         outputMessage("Error echoing data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                     }
@@ -641,7 +640,7 @@ namespace smartCommander
                                 {
                                     payload2index(ref echo2_packetid, payload);                                    
                                     toSend = titaniaObj.getCmdDataReq(payload, payloadlen);
-                                    if (transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, ref received) != Transmission_Errors.No_error)
+                                    if (transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, ref received) != Transmission_Errors.OK)
                                     {
                                         outputMessage("Error echoing data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                     }

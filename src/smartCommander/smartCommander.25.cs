@@ -12,17 +12,12 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 
-using threadpool;
 using utilities_csharp;
 using utilities_csharp.COMPort;
 using utilities_csharp.general;
 
-using static utilities_csharp.COMPort.COMPort_Interface_Setup_t;
-using static utilities_csharp.COMPort.STD_Utilities;
-using static utilities_csharp.COMPort.STD_Utilities_Packetbased;
-using static utilities_csharp.Validate;
 
-using static smartCommander.GlobalData.GlobalVar;
+using static GlobalData.GlobalVar;
 
 namespace smartCommander
 {
@@ -704,6 +699,21 @@ namespace smartCommander
             OK,
             Error,
             Timeout
+        }
+
+        /// <summary>
+        /// Expected-response values for transmitPacket. A burst of extended data requests waits for the data
+        /// confirmation (0x40), which answers that request instead of its own command | 0x40.
+        /// </summary>
+        public enum Transmission_Flags : byte
+        {
+            TRANSMIT_WITHOUT_WAIT = 0x40
+        }
+
+        public enum Data_Format_t
+        {
+            ascii,
+            hex
         }
 
         public enum Send_on_enter_t

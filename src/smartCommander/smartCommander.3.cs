@@ -1,9 +1,8 @@
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using utilities_csharp;
-using utilities_csharp.Controls;
+using general = utilities_csharp.general;
 using System.IO.Ports;
-using smartCommander.modules;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TextBox;
 using static System.Net.Mime.MediaTypeNames;

@@ -305,7 +305,7 @@ namespace smartCommander
 
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd_to_send, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd_to_send, thebe2Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd_to_send, thebe2Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             outputMessage("The module needs to be reset for the setting to take effect", GlobalData.GlobalVar.MESSAGE_COLOR_INFO);
             FlushMouseMessages();
@@ -317,7 +317,7 @@ namespace smartCommander
             int pktInterval = 0;
             List<byte[]> payload = [];
 
-            if (!DataTransmission_GetFieldContent(out pktInterval, out payload))
+            if (!DataTransmission_GetFieldContent(ref pktInterval, ref payload))
                 return;
 
             if (payload[0].Length < thebe2Obj.MIN_PAYLOAD_LENGTH || payload[0].Length > thebe2Obj.MAX_PAYLOAD_LENGTH)
@@ -349,7 +349,7 @@ namespace smartCommander
                 packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
 
                 packet? rcvd = null;
-                Transmission_Errors status = transmitPacket(toSend, thebe2Obj.TIME_OUT_MS, out rcvd);
+                Transmission_Errors status = transmitPacket(toSend, thebe2Obj.TIME_OUT_MS, ref rcvd);
 
                 pktTransmissionTimer.Stop();
 
@@ -369,7 +369,7 @@ namespace smartCommander
             int pktInterval = 0;
             List<byte[]> payload = [];
 
-            if (!DataTransmission_GetFieldContent(out pktInterval, out payload))
+            if (!DataTransmission_GetFieldContent(ref pktInterval, ref payload))
                 return;
 
             if (payload[0].Length < thebe2Obj.MIN_PAYLOAD_LENGTH || payload[0].Length > thebe2Obj.MAX_PAYLOAD_LENGTH)
@@ -459,7 +459,7 @@ namespace smartCommander
                     packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
 
                     packet? rcvd = null;
-                    Transmission_Errors status = transmitPacket(toSend, thebe2Obj.TIME_OUT_MS, 64, out rcvd, false);
+                    Transmission_Errors status = transmitPacket(toSend, thebe2Obj.TIME_OUT_MS, 64, ref rcvd, false);
                 
                     pktTransmissionTimer.Stop();
                 
@@ -557,7 +557,7 @@ namespace smartCommander
             packet cmd = themisto1Obj.getCmdReset();
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             FlushMouseMessages();
         }
@@ -567,7 +567,7 @@ namespace smartCommander
             packet cmd = themisto1Obj.getCmdShutDown();
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             outputMessage("The module needs to be woken up manually from hibernate mode", GlobalData.GlobalVar.MESSAGE_COLOR_INFO);
 
@@ -579,7 +579,7 @@ namespace smartCommander
             packet cmd = themisto1Obj.getCmdStdBy();
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             outputMessage("The module needs to be woken up manually from sleep mode", GlobalData.GlobalVar.MESSAGE_COLOR_INFO);
 
@@ -591,7 +591,7 @@ namespace smartCommander
             packet cmd = themisto1Obj.getCmdGetRssi();
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             FlushMouseMessages();
         }
@@ -601,7 +601,7 @@ namespace smartCommander
             packet cmd = themisto1Obj.getCmdFacRst();
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             FlushMouseMessages();
         }
@@ -611,7 +611,7 @@ namespace smartCommander
             packet cmd = themisto1Obj.getCmdSetMode();
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             outputMessage("The module has been set to transparent mode and does not react anymore to commands.", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
 
@@ -624,7 +624,7 @@ namespace smartCommander
             packet cmd = themisto1Obj.getRTSetChannel(channel);
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             FlushMouseMessages();
         }
@@ -635,7 +635,7 @@ namespace smartCommander
             packet cmd = themisto1Obj.getRTSetTxPower(txPower);
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             FlushMouseMessages();
         }
@@ -652,7 +652,7 @@ namespace smartCommander
             packet cmd = themisto1Obj.getRTSetNetID(netID);
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             FlushMouseMessages();
         }
@@ -680,7 +680,7 @@ namespace smartCommander
             }
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(cmd, MessageType.sent, DateTime.Now));
             packet? rcvd_cmd_rsp = null;
-            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, out rcvd_cmd_rsp);
+            _ = transmitPacket(cmd, themisto1Obj.TIME_OUT_MS, ref rcvd_cmd_rsp);
 
             FlushMouseMessages();
         }

@@ -1,23 +1,12 @@
-using System.Windows.Forms.DataVisualization.Charting;
-using ConcurrentCollections;
-using Accessibility;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
 using GlobalData;
 using static GlobalData.GlobalVar;
-using InTheHand.Windows.Forms;
-using InTheHand.Net.Sockets;
 using System.Collections.Concurrent;
-using embedded_proteus3_csharp;
-using static smartCommander.cuQueue;
-using utilities_csharp.singleclass_eventhandlers;
-using utilities_csharp.windows;
 using utilities_csharp.general;
 using static utilities_csharp.general.ascii_hex;
 using smartCommander;
-using static smartCommander.AuxilaryFunctions;
-using ScottPlot;
 using System.Text;
 
 namespace smartCommander
@@ -26,7 +15,6 @@ namespace smartCommander
     public partial class smartCommander : Form
     {
         proteus_3 proteus3Obj;
-        public ConcurrentQueue<Tuple<packet, MessageType, DateTime>> packetstoprint;
 
 #pragma warning restore CS8618
 

@@ -3,9 +3,7 @@ using System.Runtime;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
-using System.ComponentModel.DataAnnotations;
 using GlobalData;
-using XModem;
 
 namespace smartCommander
 {

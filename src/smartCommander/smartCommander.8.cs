@@ -12,7 +12,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.IO.Ports;
 using System.Windows.Forms;
-using utilities_csharp.comm;
 using utilities_csharp.general;
 using static GlobalData.GlobalVar;
 using static System.Net.Mime.MediaTypeNames;
@@ -31,7 +30,6 @@ namespace smartCommander
         /// has to be a concurrent queue. Each entry holds the packet, its direction and the time it
         /// was queued.
         /// </summary>
-        public ConcurrentQueue<Tuple<packet, MessageType, DateTime>> packetstoprint = new ConcurrentQueue<Tuple<packet, MessageType, DateTime>>();
 
         private void buttonProt4Disconnect_Click(object sender, EventArgs e)
         {

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using GlobalData;
 using Microsoft.Win32;
 using utilities_csharp.general;
-using utilities_csharp.WindowsForms;
 
 namespace smartCommander
 {

@@ -631,7 +631,7 @@ namespace smartCommander
         private void buttonComConnect_Click(object sender, EventArgs e)
         {
             // Any queued display packets are dropped on both connect and disconnect.
-            packetstoprint.Clear();
+            while (packetstoprint.TryDequeue(out _)) { }
             if (isCOMConnected == true)
             {
                 isCOMConnected = false;

@@ -1,5 +1,5 @@
 using static GlobalData.GlobalVar;
-using static themisto_1;
+using static smartCommander.themisto_1;
 using utilities_csharp.general;
 using System.Diagnostics;
 using System.IO.Ports;
@@ -333,7 +333,7 @@ namespace smartCommander
                 packet received = null;
 
                 // The response is not used here.
-                transmitPacket(toSend, themisto1Obj.TIME_OUT_MS, out received);
+                transmitPacket(toSend, themisto1Obj.TIME_OUT_MS, ref received);
             }
 
             FlushMouseMessages();
@@ -774,7 +774,7 @@ namespace smartCommander
 
                 packet received = null;
 
-                transmitPacket(toSend, themisto1Obj.TIME_OUT_MS, out received);
+                transmitPacket(toSend, themisto1Obj.TIME_OUT_MS, ref received);
 
                 // The hint is shown once transmitPacket has returned, whatever its result, since
                 // the returned error is not checked.
@@ -795,7 +795,7 @@ namespace smartCommander
             int packetInterval = 0;
             List<byte[]> payload = new List<byte[]>();
 
-            if (!DataTransmission_GetFieldContent(out packetInterval, out payload))
+            if (!DataTransmission_GetFieldContent(ref packetInterval, ref payload))
             {
                 return;
             }
@@ -844,7 +844,7 @@ namespace smartCommander
 
                     packet received = null;
 
-                    smartCommander.Transmission_Errors error = transmitPacket(toSend, themisto1Obj.TIME_OUT_MS, out received);
+                    smartCommander.Transmission_Errors error = transmitPacket(toSend, themisto1Obj.TIME_OUT_MS, ref received);
 
                     sw.Stop();
 

@@ -1,7 +1,6 @@
 using System.Runtime.Versioning;
 using System.Net.NetworkInformation;
 using System.Diagnostics;
-using utilities_csharp.wireshark;
 
 namespace smartCommander
 {
