@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using GlobalData;
 using smartCommander;
-using smartCommander.modules;
 
 namespace moduleforms {
 	[System.Runtime.Versioning.SupportedOSPlatform("windows")]
