@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using utilities_csharp.general;
 
 namespace smartCommander
 {
@@ -133,6 +134,38 @@ namespace smartCommander
         {
             log_print_ascii = !log_print_ascii;
             if (log_print_ascii) { Selectbutton(button_DataReception_ascii); } else { Deselectbutton(button_DataReception_ascii); }
+        }
+
+        /// <summary>
+        /// Sends the active module's liveness probe and says whether the module answered it.
+        /// </summary>
+        private void button_UARTConnectionTest_Click(object sender, EventArgs e)
+        {
+            packet request = activeModule_interface.getIsaliveReq();
+            packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(request, MessageType.sent, DateTime.Now));
+            packet? response = null;
+            if (transmitPacket(request, activeModule_interface.TIME_OUT_MS, ref response) == Transmission_Errors.OK)
+            {
+                outputMessage("Connection test passed: the module answered", GlobalData.GlobalVar.MESSAGE_COLOR_SUCCESS);
+            }
+            else
+            {
+                outputMessage("Connection test failed: check the module, the COM port and its settings", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
+            }
+            FlushMouseMessages();
+        }
+
+        private void buttonProt3GetUS_Click(object sender, EventArgs e)
+        {
+            // With no selection, the null string fails to parse and nothing is sent.
+            if (Enum.TryParse(cbProt3UserSettings.SelectedItem?.ToString(), out proteus_3.usersettings item))
+            {
+                packet toSend = proteus3Obj.getcmdGetUS(item);
+                packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
+                packet? resp = null;
+                transmitPacket(toSend, proteus3Obj.TIME_OUT_MS, ref resp);
+            }
+            FlushMouseMessages();
         }
 
         /// <summary>

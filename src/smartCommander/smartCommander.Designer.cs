@@ -1553,6 +1553,14 @@ namespace smartCommander
             this.cbSupportedModules = new ComboBox();
             this.labelVersion = new Label();
             this.groupBox_DataTransmission = new GroupBox();
+            this.flowLayoutPanelDataTransmission = new FlowLayoutPanel();
+            this.labelDataTransmissionPayload = new Label();
+            this.tbDataTransmissionPayload = new TextBox();
+            this.checkBoxDataTransmissionHex = new CheckBox();
+            this.labelDataTransmissionCount = new Label();
+            this.tbDataTransmissionCount = new TextBox();
+            this.labelDataTransmissionInterval = new Label();
+            this.tbDataTransmissionInterval = new TextBox();
             this.tabControlWirelessModules.SuspendLayout();
             this.tabPageStart.SuspendLayout();
             this.flowLayoutPanelStart.SuspendLayout();
@@ -5226,6 +5234,7 @@ namespace smartCommander
             this.buttonProt3GetUS.AutoSize = true;
             this.buttonProt3GetUS.Name = "buttonProt3GetUS";
             this.buttonProt3GetUS.Text = "Get user setting";
+            this.buttonProt3GetUS.Click += this.buttonProt3GetUS_Click;
             // 
             // buttonProt3SetUS
             // 
@@ -12450,12 +12459,16 @@ namespace smartCommander
             this.button_DataReception_hex.AutoSize = true;
             this.button_DataReception_hex.Name = "button_DataReception_hex";
             this.button_DataReception_hex.Text = "Hex";
+            this.button_DataReception_hex.BackColor = SystemColors.Highlight;
+            this.button_DataReception_hex.ForeColor = SystemColors.HighlightText;
+            this.button_DataReception_hex.Click += this.button_DataReception_hex_Click;
             // 
             // button_DataReception_ascii
             // 
             this.button_DataReception_ascii.AutoSize = true;
             this.button_DataReception_ascii.Name = "button_DataReception_ascii";
             this.button_DataReception_ascii.Text = "ASCII";
+            this.button_DataReception_ascii.Click += this.button_DataReception_ascii_Click;
             this.flowLayoutPanelCommandWindow.SetFlowBreak(this.button_DataReception_ascii, true);
             // 
             // pBStartbyte
@@ -12722,6 +12735,7 @@ namespace smartCommander
             this.button_UARTConnectionTest.Enabled = false;
             this.button_UARTConnectionTest.Name = "button_UARTConnectionTest";
             this.button_UARTConnectionTest.Text = "Test connection";
+            this.button_UARTConnectionTest.Click += this.button_UARTConnectionTest_Click;
             // 
             // checkBox_UseFTDIdriver
             // 
@@ -12813,6 +12827,62 @@ namespace smartCommander
             this.groupBox_DataTransmission.Name = "groupBox_DataTransmission";
             this.groupBox_DataTransmission.Size = new Size(280, 150);
             this.groupBox_DataTransmission.Text = "Data transmission";
+            this.groupBox_DataTransmission.Controls.Add(this.flowLayoutPanelDataTransmission);
+            // 
+            // flowLayoutPanelDataTransmission
+            // 
+            this.flowLayoutPanelDataTransmission.Controls.Add(this.labelDataTransmissionPayload);
+            this.flowLayoutPanelDataTransmission.Controls.Add(this.tbDataTransmissionPayload);
+            this.flowLayoutPanelDataTransmission.Controls.Add(this.checkBoxDataTransmissionHex);
+            this.flowLayoutPanelDataTransmission.Controls.Add(this.labelDataTransmissionCount);
+            this.flowLayoutPanelDataTransmission.Controls.Add(this.tbDataTransmissionCount);
+            this.flowLayoutPanelDataTransmission.Controls.Add(this.labelDataTransmissionInterval);
+            this.flowLayoutPanelDataTransmission.Controls.Add(this.tbDataTransmissionInterval);
+            this.flowLayoutPanelDataTransmission.Dock = DockStyle.Fill;
+            this.flowLayoutPanelDataTransmission.Name = "flowLayoutPanelDataTransmission";
+            // 
+            // labelDataTransmissionPayload
+            // 
+            this.labelDataTransmissionPayload.AutoSize = true;
+            this.labelDataTransmissionPayload.Name = "labelDataTransmissionPayload";
+            this.labelDataTransmissionPayload.Text = "Payload";
+            // 
+            // tbDataTransmissionPayload
+            // 
+            this.tbDataTransmissionPayload.Name = "tbDataTransmissionPayload";
+            this.tbDataTransmissionPayload.Size = new Size(200, 23);
+            this.tbDataTransmissionPayload.Text = "Hello";
+            // 
+            // checkBoxDataTransmissionHex
+            // 
+            this.checkBoxDataTransmissionHex.AutoSize = true;
+            this.checkBoxDataTransmissionHex.Name = "checkBoxDataTransmissionHex";
+            this.checkBoxDataTransmissionHex.Text = "Hex";
+            this.flowLayoutPanelDataTransmission.SetFlowBreak(this.checkBoxDataTransmissionHex, true);
+            // 
+            // labelDataTransmissionCount
+            // 
+            this.labelDataTransmissionCount.AutoSize = true;
+            this.labelDataTransmissionCount.Name = "labelDataTransmissionCount";
+            this.labelDataTransmissionCount.Text = "Packets";
+            // 
+            // tbDataTransmissionCount
+            // 
+            this.tbDataTransmissionCount.Name = "tbDataTransmissionCount";
+            this.tbDataTransmissionCount.Size = new Size(50, 23);
+            this.tbDataTransmissionCount.Text = "1";
+            // 
+            // labelDataTransmissionInterval
+            // 
+            this.labelDataTransmissionInterval.AutoSize = true;
+            this.labelDataTransmissionInterval.Name = "labelDataTransmissionInterval";
+            this.labelDataTransmissionInterval.Text = "Interval (ms)";
+            // 
+            // tbDataTransmissionInterval
+            // 
+            this.tbDataTransmissionInterval.Name = "tbDataTransmissionInterval";
+            this.tbDataTransmissionInterval.Size = new Size(50, 23);
+            this.tbDataTransmissionInterval.Text = "100";
             // 
             // smartCommander
             // 
@@ -14478,6 +14548,14 @@ namespace smartCommander
         private ComboBox cbSupportedModules;
         private Label labelVersion;
         private GroupBox groupBox_DataTransmission;
+        private FlowLayoutPanel flowLayoutPanelDataTransmission;
+        private Label labelDataTransmissionPayload;
+        private TextBox tbDataTransmissionPayload;
+        private CheckBox checkBoxDataTransmissionHex;
+        private Label labelDataTransmissionCount;
+        private TextBox tbDataTransmissionCount;
+        private Label labelDataTransmissionInterval;
+        private TextBox tbDataTransmissionInterval;
 
 #pragma warning restore CS8618 
 #nullable restore

@@ -1,0 +1,119 @@
+using System.Diagnostics;
+using System.Reflection;
+
+namespace smartCommander.Tests
+{
+    [CollectionDefinition("window", DisableParallelization = true)]
+    public class WindowCollection
+    {
+    }
+
+    /// <summary>
+    /// The main window as the program's start creates it, driven as a user drives it: pick a module and the
+    /// module stand-in's port, connect, click buttons, read the command and message windows.
+    /// </summary>
+    internal sealed class Window : IDisposable
+    {
+        private static int nextPort = 40;
+        private static readonly string repository = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+
+        public readonly smartCommander Form;
+        private Process? standin;
+
+        public Window(params string[] startArguments)
+        {
+            Form = new smartCommander();
+            if (startArguments.Length > 0)
+            {
+                Set("StartArguments", new[] { "smartCommander.exe" }.Concat(startArguments).ToArray());
+                Call("InterpreteStartArguments", Get<string[]>("StartArguments"));
+            }
+            Form.Show();
+            Pump(100);
+        }
+
+        public T Get<T>(string name) => (T)typeof(smartCommander).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.GetValue(Form)!;
+
+        public void Set(string name, object value) => typeof(smartCommander).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.SetValue(Form, value);
+
+        public object? Call(string method, params object[] args) => typeof(smartCommander).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.Invoke(Form, args);
+
+        public string Messages => Get<RichTextBox>("messageWindow").Text;
+
+        public string Commands => Get<RichTextBox>("commandWindow").Text;
+
+        public void Text(string control, string text) => Get<Control>(control).Text = text;
+
+        public void Select(string comboBox, object item)
+        {
+            Get<ComboBox>(comboBox).SelectedItem = item;
+            Pump(20);
+        }
+
+        public void Click(string button)
+        {
+            Get<Button>(button).PerformClick();
+            Pump(50);
+        }
+
+        public void Pump(int ms)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            while (watch.ElapsedMilliseconds < ms);
+        }
+
+        /// <summary>
+        /// Pumps the window's messages until the condition holds; false after the time-out.
+        /// </summary>
+        public bool WaitFor(Func<bool> condition, int timeoutMs = 5000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMs)
+                {
+                    return false;
+                }
+                Pump(20);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Picks the module, starts the module stand-in on a new port, picks that port and connects.
+        /// </summary>
+        public void Connect(string module)
+        {
+            Select("cbSupportedModules", module);
+            string port = "/dev/ttyUSB" + Interlocked.Increment(ref nextPort);
+            standin = Process.Start(new ProcessStartInfo("python3", Path.Combine(repository, "stubs", "radiomodule", "radiomodule.py") + " " + module + " " + port)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            })!;
+            standin.StandardOutput.ReadLine();
+            Click("button_searchCOM");
+            Select("cbCOM", port);
+            Click("buttonComConnect");
+            Assert.True(WaitFor(() => Messages.Contains("Device connected")), Messages);
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Pump(50);
+            Form.Dispose();
+            if (standin != null && !standin.HasExited)
+            {
+                // SIGTERM, so the stand-in removes its port link.
+                Process.Start("kill", standin.Id.ToString())!.WaitForExit();
+                standin.WaitForExit();
+            }
+        }
+    }
+}
