@@ -191,8 +191,9 @@ namespace smartCommander
                 commandWindow.ScrollToCaret();
                 commandWindow.Refresh();
 
-                //Received messages will be right aligned and sent messages will be left aligned
-                if (typ == MessageType.received)
+                //Received messages will be right aligned and sent messages will be left aligned.
+                //Mono's RichTextBox throws when right-aligned text is coloured, so there both stay left aligned.
+                if (typ == MessageType.received && Type.GetType("Mono.Runtime") == null)
                 {
                     commandWindow.SelectionAlignment = HorizontalAlignment.Right;
                 }

@@ -346,7 +346,6 @@ namespace utilities_csharp.COMPort
 
             (new Action(delegate ()
             {
-                // Returns at once, so doSerialRx can start another read before this one finishes.
                 serialport.BaseStream.BeginRead(buffer, 0, buffer.Length, (IAsyncResult ar) =>
                 {
                     try
@@ -362,7 +361,9 @@ namespace utilities_csharp.COMPort
                     }
                     catch (System.IO.IOException)
                     { }   // Während der Leseoperation kam es zu einem E/A-Fehler.
-                }, null);
+                    // The receive thread waits for this read to finish, so it does not start a
+                    // second read for the bytes this one is taking (that read would time out).
+                }, null).AsyncWaitHandle.WaitOne();
 
             })).Invoke();
         }
@@ -501,9 +502,12 @@ namespace utilities_csharp.COMPort
             try
             {
                 uartRxThread_iswaiting = true;
-                // Sleeps until the DataReceived handler calls Interrupt, or at most 10 ms, so the
-                // thread also polls for data where that event is never raised (Mono).
-                System.Threading.Thread.Sleep(10);
+                // Sleeps until the DataReceived handler calls Interrupt. Where that event is never
+                // raised (Mono), the thread wakes every 10 ms and goes on once data is pending.
+                while (GetBytesToRead() == 0 && IsOpen())
+                {
+                    System.Threading.Thread.Sleep(10);
+                }
                 uartRxThread_iswaiting = false;
                 // kein blocking wait bis der Event stattfindet, daher wird beim Event Event_DataReceivedHandler_serialport ein Interrupt erstellt da innerhalb vom Sleep aber noch der normale Task Code O.o ausgeführt wird einfach einen nochmaligen interrupt machen
             }
