@@ -14,7 +14,7 @@ namespace smartCommander.Tests
     /// </summary>
     internal sealed class Window : IDisposable
     {
-        private static int nextPort = 40;
+        private static int nextPort;
         private static readonly string repository = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
 
         public readonly smartCommander Form;
@@ -90,7 +90,7 @@ namespace smartCommander.Tests
         public void Connect(string module)
         {
             Select("cbSupportedModules", module);
-            string port = "/dev/ttyUSB" + Interlocked.Increment(ref nextPort);
+            string port = "/dev/ttyUSB" + Process.GetCurrentProcess().Id + "_" + Interlocked.Increment(ref nextPort);
             standin = Process.Start(new ProcessStartInfo("python3", Path.Combine(repository, "stubs", "radiomodule", "radiomodule.py") + " " + module + " " + port)
             {
                 UseShellExecute = false,
