@@ -14,7 +14,7 @@ namespace smartCommander.Tests
             Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_GETSTATE_CNF") && window.Commands.Contains("CMD_SCANSTART_CNF")), window.Commands + window.Messages);
 
             window.Click("buttonProt2PhyUpdate");
-            Assert.Contains("This command is not supported by Proteus-I", window.Messages);
+            window.ExpectMessage("This command is not supported by Proteus-I");
             Assert.DoesNotContain("CMD_PHYUPDATE_REQ", window.Commands);
             Assert.DoesNotContain("No response", window.Messages);
         }
@@ -32,7 +32,7 @@ namespace smartCommander.Tests
             window.Select("cbProt2UserSettings", "RF_AdvertisingTimeout");
             window.Text("tbProt2USparam", "700");
             window.Click("buttonProt2SetUS");
-            Assert.Contains("Enter a valid time out value (0-650)", window.Messages);
+            window.ExpectMessage("Enter a valid time out value (0-650)");
             Assert.DoesNotContain("CMD_SET_REQ", window.Commands);
             Assert.DoesNotContain("No response", window.Messages);
         }
@@ -49,7 +49,7 @@ namespace smartCommander.Tests
 
             window.Text("tbProt3ConnectAddr", "0123");
             window.Click("buttonProt3Connect");
-            Assert.Contains("Enter valid 6 uint8_t BT MAC address", window.Messages);
+            window.ExpectMessage("Enter valid 6 uint8_t BT MAC address");
             Assert.DoesNotContain("CMD_CONNECT_REQ", window.Commands);
             Assert.DoesNotContain("No response", window.Messages);
         }
@@ -66,7 +66,7 @@ namespace smartCommander.Tests
 
             window.Text("tbProtEBondID", "A1");
             window.Click("buttonProtEDelBonds");
-            Assert.Contains("Enter a valid 2 byte (4 digits) bond-ID", window.Messages);
+            window.ExpectMessage("Enter a valid 2 byte (4 digits) bond-ID");
             Assert.DoesNotContain("CMD_DELETEBONDS_REQ", window.Commands);
             Assert.DoesNotContain("No response", window.Messages);
         }
@@ -84,7 +84,7 @@ namespace smartCommander.Tests
             window.Select("cbThy1UserSettings", "RF_NUM_RETRIES");
             window.Text("tbThy1USparam", "abc");
             window.Click("buttonThy1USSet");
-            Assert.Contains("Invalid value", window.Messages);
+            window.ExpectMessage("Invalid value");
             Assert.DoesNotContain("CMD_SET_REQ", window.Commands);
             Assert.DoesNotContain("No response", window.Messages);
         }

@@ -18,7 +18,7 @@ namespace smartCommander.Tests
             SelectPage(window, "tabPageStephano1Socket");
             window.Text("textBoxStephano1SocketStartLinkID", "");
             window.Click("buttonStephano1SocketClose");
-            Assert.Contains("Enter valid link ID", window.Messages);
+            window.ExpectMessage("Enter valid link ID");
             Assert.DoesNotContain("SOCKCLOSE", window.Commands);
         }
 

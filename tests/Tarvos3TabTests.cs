@@ -15,7 +15,7 @@ namespace smartCommander.Tests
 
             window.Text("tbTar3RTNetId", "");
             window.Click("buttonTar3RTNetAddr");
-            Assert.Contains("Enter valid net ID", window.Messages);
+            window.ExpectMessage("Enter valid net ID");
             Assert.DoesNotContain("CMD_SET_DESTNETID_REQ", window.Commands);
             Assert.DoesNotContain("No response", window.Messages);
         }

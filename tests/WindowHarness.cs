@@ -15,7 +15,10 @@ namespace smartCommander.Tests
     internal sealed class Window : IDisposable
     {
         private static int nextPort;
-        private static readonly string repository = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+        private static readonly string repository = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Window).Assembly.Location)!, "..", "..", "..", ".."));
+
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int kill(int pid, int signal);
 
         public readonly smartCommander Form;
         private Process? standin;
@@ -85,6 +88,11 @@ namespace smartCommander.Tests
         }
 
         /// <summary>
+        /// Fails the test unless the message window shows the text within the time-out.
+        /// </summary>
+        public void ExpectMessage(string text) => Assert.True(WaitFor(() => Messages.Contains(text)), Messages);
+
+        /// <summary>
         /// Picks the module, starts the module stand-in on a new port, picks that port and connects.
         /// </summary>
         public void Connect(string module)
@@ -105,13 +113,17 @@ namespace smartCommander.Tests
 
         public void Dispose()
         {
+            if (Get<bool>("_isCOMConnected"))
+            {
+                Click("buttonComConnect");
+            }
             Form.Close();
             Pump(50);
             Form.Dispose();
             if (standin != null && !standin.HasExited)
             {
                 // SIGTERM, so the stand-in removes its port link.
-                Process.Start("kill", standin.Id.ToString())!.WaitForExit();
+                kill(standin.Id, 15);
                 standin.WaitForExit();
             }
         }
