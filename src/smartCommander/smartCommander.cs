@@ -809,7 +809,7 @@ namespace smartCommander
                     break;
                 case WirelessModules.Thebe_1:
                     initThebe1Tab(checkBox_ResetCOM2default.Checked);
-                    tabPageTarvos2.Enabled = false;
+                    tabPageThebe1.Enabled = false;
                     break;
                 case WirelessModules.Titania:
                     initTitaniaTab(checkBox_ResetCOM2default.Checked);

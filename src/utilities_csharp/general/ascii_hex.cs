@@ -41,9 +41,12 @@ namespace utilities_csharp.general
             // Bytes above 127 decode as '?' under ASCII encoding.
             return Encoding.ASCII.GetString(buf);
         }
+        /// <summary>
+        /// Filters a copy, so the caller's bytes (a packet's payload) are left as they are.
+        /// </summary>
         public static string Hex2Ascii_Filtered(byte[] buf)
         {
-            return Encoding.ASCII.GetString(Filter_ascii(buf));
+            return Encoding.ASCII.GetString(Filter_ascii((byte[])buf.Clone()));
         }
         public static string Hex2Ascii(byte b)
         {
