@@ -34,14 +34,14 @@ namespace smartCommander.Tests
             Assert.True(window.WaitFor(() => window.Messages.Contains("Connection test passed") && window.Commands.Contains("CMD_RSSI_CNF")), window.Messages);
 
             window.Click("buttonComConnect");
-            Assert.Contains("Device disconnected", window.Messages);
+            window.ExpectMessage("Device disconnected");
             Assert.False(window.Get<Button>("button_UARTConnectionTest").Enabled);
             Assert.False(window.Get<TabPage>("tabPageThebe1").Enabled);
 
             window.Select("cbBaudRate", "Custom");
             window.Text("tbCustomBaudRate", "57k6");
             window.Click("buttonComConnect");
-            Assert.Contains("No valid baud rate selected", window.Messages);
+            window.ExpectMessage("No valid baud rate selected");
             Assert.Equal("Connect", window.Get<Button>("buttonComConnect").Text);
 
             window.Text("tbCustomBaudRate", "57600");
