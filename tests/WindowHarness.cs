@@ -105,6 +105,12 @@ namespace smartCommander.Tests
 
         public void Dispose()
         {
+            // Disconnects first: closing the window leaves the port open, and its receive thread alive
+            // until the test process unloads (Mono aborts at that unload when the thread is in a wait).
+            if (Get<bool>("_isCOMConnected"))
+            {
+                Click("buttonComConnect");
+            }
             Form.Close();
             Pump(50);
             Form.Dispose();
