@@ -6,6 +6,7 @@ namespace smartCommander.Tests
     /// <summary>
     /// COMPort_Serial on a pseudo-terminal standing in for the UART (run with the modem-lines stand-in preloaded).
     /// </summary>
+    [Collection("window")]
     public class COMPortSerialTests
     {
         [DllImport("libc", SetLastError = true)] private static extern int posix_openpt(int flags);

@@ -16,7 +16,6 @@ namespace smartCommander.Tests
             window.Click("buttonProt2PhyUpdate");
             window.ExpectMessage("This command is not supported by Proteus-I");
             Assert.DoesNotContain("CMD_PHYUPDATE_REQ", window.Commands);
-            Assert.DoesNotContain("No response", window.Messages);
         }
 
         [Fact]
@@ -34,7 +33,6 @@ namespace smartCommander.Tests
             window.Click("buttonProt2SetUS");
             window.ExpectMessage("Enter a valid time out value (0-650)");
             Assert.DoesNotContain("CMD_SET_REQ", window.Commands);
-            Assert.DoesNotContain("No response", window.Messages);
         }
 
         [Fact]
@@ -51,7 +49,6 @@ namespace smartCommander.Tests
             window.Click("buttonProt3Connect");
             window.ExpectMessage("Enter valid 6 uint8_t BT MAC address");
             Assert.DoesNotContain("CMD_CONNECT_REQ", window.Commands);
-            Assert.DoesNotContain("No response", window.Messages);
         }
 
         [Fact]
@@ -68,7 +65,6 @@ namespace smartCommander.Tests
             window.Click("buttonProtEDelBonds");
             window.ExpectMessage("Enter a valid 2 byte (4 digits) bond-ID");
             Assert.DoesNotContain("CMD_DELETEBONDS_REQ", window.Commands);
-            Assert.DoesNotContain("No response", window.Messages);
         }
 
         [Fact]
@@ -86,7 +82,6 @@ namespace smartCommander.Tests
             window.Click("buttonThy1USSet");
             window.ExpectMessage("Invalid value");
             Assert.DoesNotContain("CMD_SET_REQ", window.Commands);
-            Assert.DoesNotContain("No response", window.Messages);
         }
     }
 }

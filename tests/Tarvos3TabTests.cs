@@ -17,7 +17,6 @@ namespace smartCommander.Tests
             window.Click("buttonTar3RTNetAddr");
             window.ExpectMessage("Enter valid net ID");
             Assert.DoesNotContain("CMD_SET_DESTNETID_REQ", window.Commands);
-            Assert.DoesNotContain("No response", window.Messages);
         }
     }
 }

@@ -113,6 +113,7 @@ namespace smartCommander.Tests
 
         public void Dispose()
         {
+            // Disconnects first: closing the window leaves the port open, and its receive thread alive.
             if (Get<bool>("_isCOMConnected"))
             {
                 Click("buttonComConnect");
