@@ -26,7 +26,7 @@ namespace smartCommander.Tests
             if (startArguments.Length > 0)
             {
                 Set("StartArguments", new[] { "smartCommander.exe" }.Concat(startArguments).ToArray());
-                Call("InterpreteStartArguments", Get<string[]>("StartArguments"));
+                Call("InterpreteStartArguments", (object)Get<string[]>("StartArguments"));
             }
             Form.Show();
             Pump(100);
