@@ -28,7 +28,7 @@ namespace smartCommander.Tests
                 window.Text("textBox_test_throughput_packetinterval", "0");
                 window.Text("textBox_test_throughput_paketsize", "10");
                 window.Click("button_test_throughput_start");
-                Assert.Contains("Packet count can be between 1 and 1000", window.Messages);
+                window.ExpectMessage("Packet count can be between 1 and 1000");
                 Assert.DoesNotContain("CMD_DATA_REQ", window.Commands);
 
                 window.Text("textBox_test_throughput_numberofpackets", "3");
@@ -45,7 +45,7 @@ namespace smartCommander.Tests
                 window.Click("button_test_ping_stop");
                 Thread ping = window.Get<Thread>("pingThread");
                 Assert.True(window.WaitFor(() => !ping.IsAlive), window.Messages);
-                Assert.Matches(@"Ping test stopped\s+\S+\s+[1-9]\d* OK", window.Messages);
+                Assert.True(window.WaitFor(() => Regex.IsMatch(window.Messages, @"Ping test stopped\s+\S+\s+[1-9]\d* OK")), window.Messages);
 
                 // The echo answers what arrives; the module's own data request starts it, then every data indication
                 // (the stand-in's answer to an echo) is echoed again until stopped.
@@ -64,7 +64,7 @@ namespace smartCommander.Tests
                 window.Click("button_test_echo_stop");
                 Thread echo = window.Get<Thread>("echoThread");
                 Assert.True(window.WaitFor(() => !echo.IsAlive), window.Messages);
-                Assert.Contains("Echo test stopped", window.Messages);
+                window.ExpectMessage("Echo test stopped");
             }
             finally
             {
