@@ -9,14 +9,9 @@ namespace smartCommander.Tests
             using Window window = new Window();
             window.Connect("Titania");
 
-            window.Click("buttonTitaFwVer");
-            window.Click("buttonTitaErrFlags");
-            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_FWVERSION_CNF") && window.Commands.Contains("CMD_ERRORFLAGS_CNF")), window.Commands + window.Messages);
+            window.ExpectAnswered("buttonTitaFwVer", "CMD_FWVERSION_CNF", "buttonTitaErrFlags", "CMD_ERRORFLAGS_CNF");
 
-            window.Text("tbTitaRTNetId", "256");
-            window.Click("buttonTitaRTNetAddr");
-            window.ExpectMessage("Enter valid net ID");
-            Assert.DoesNotContain("CMD_SET_DESTNETID_REQ", window.Commands);
+            window.ExpectRejected("tbTitaRTNetId", "256", "buttonTitaRTNetAddr", "Enter valid net ID", "CMD_SET_DESTNETID_REQ");
         }
 
         [Fact]
@@ -25,14 +20,9 @@ namespace smartCommander.Tests
             using Window window = new Window();
             window.Connect("Thadeus");
 
-            window.Click("buttonThaSrNo");
-            window.Click("buttonThaRTSetChannel");
-            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_SERIALNO_CNF") && window.Commands.Contains("CMD_SET_CHANNEL_CNF")), window.Commands + window.Messages);
+            window.ExpectAnswered("buttonThaSrNo", "CMD_SERIALNO_CNF", "buttonThaRTSetChannel", "CMD_SET_CHANNEL_CNF");
 
-            window.Text("tbThaRTDestAddr", "");
-            window.Click("buttonThaRTSetAddr");
-            window.ExpectMessage("Enter valid destination address");
-            Assert.DoesNotContain("CMD_SET_DESTADDR_REQ", window.Commands);
+            window.ExpectRejected("tbThaRTDestAddr", "", "buttonThaRTSetAddr", "Enter valid destination address", "CMD_SET_DESTADDR_REQ");
         }
 
         [Fact]
@@ -41,14 +31,9 @@ namespace smartCommander.Tests
             using Window window = new Window();
             window.Connect("Thalassa");
 
-            window.Click("buttonThalRssi");
-            window.Click("buttonThalRTSetChannel");
-            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_RSSI_CNF") && window.Commands.Contains("CMD_SET_CHANNEL_CNF")), window.Commands + window.Messages);
+            window.ExpectAnswered("buttonThalRssi", "CMD_RSSI_CNF", "buttonThalRTSetChannel", "CMD_SET_CHANNEL_CNF");
 
-            window.Text("tbThalRTNetId", "x");
-            window.Click("buttonThalRTNetAddr");
-            window.ExpectMessage("Enter valid net ID");
-            Assert.DoesNotContain("CMD_SET_DESTNETID_REQ", window.Commands);
+            window.ExpectRejected("tbThalRTNetId", "x", "buttonThalRTNetAddr", "Enter valid net ID", "CMD_SET_DESTNETID_REQ");
         }
 
         [Fact]
@@ -57,14 +42,9 @@ namespace smartCommander.Tests
             using Window window = new Window();
             window.Connect("Triton");
 
-            window.Click("buttonTriBl");
-            window.Click("buttonTriRTTxPower");
-            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_GET_BL_CNF") && window.Commands.Contains("CMD_SET_PAPOWER_CNF")), window.Commands + window.Messages);
+            window.ExpectAnswered("buttonTriBl", "CMD_GET_BL_CNF", "buttonTriRTTxPower", "CMD_SET_PAPOWER_CNF");
 
-            window.Text("tbTriRTSubnet", "");
-            window.Click("buttonTriRTSubnet");
-            window.ExpectMessage("Enter valid subnet");
-            Assert.DoesNotContain("CMD_SET_NETID_REQ", window.Commands);
+            window.ExpectRejected("tbTriRTSubnet", "", "buttonTriRTSubnet", "Enter valid subnet", "CMD_SET_NETID_REQ");
         }
 
         [Fact]

@@ -9,9 +9,7 @@ namespace smartCommander.Tests
             using Window window = new Window();
             window.Connect("Proteus_1");
 
-            window.Click("buttonProt2GetState");
-            window.Click("buttonProt2ScanStart");
-            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_GETSTATE_CNF") && window.Commands.Contains("CMD_SCANSTART_CNF")), window.Commands + window.Messages);
+            window.ExpectAnswered("buttonProt2GetState", "CMD_GETSTATE_CNF", "buttonProt2ScanStart", "CMD_SCANSTART_CNF");
 
             window.Click("buttonProt2PhyUpdate");
             window.ExpectMessage("This command is not supported by Proteus-I");
@@ -24,15 +22,10 @@ namespace smartCommander.Tests
             using Window window = new Window();
             window.Connect("Proteus_2");
 
-            window.Click("buttonProt2Rst");
-            window.Click("buttonProt2GetUS");
-            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_RESET_CNF") && window.Commands.Contains("CMD_GET_CNF")), window.Commands + window.Messages);
+            window.ExpectAnswered("buttonProt2Rst", "CMD_RESET_CNF", "buttonProt2GetUS", "CMD_GET_CNF");
 
             window.Select("cbProt2UserSettings", "RF_AdvertisingTimeout");
-            window.Text("tbProt2USparam", "700");
-            window.Click("buttonProt2SetUS");
-            window.ExpectMessage("Enter a valid time out value (0-650)");
-            Assert.DoesNotContain("CMD_SET_REQ", window.Commands);
+            window.ExpectRejected("tbProt2USparam", "700", "buttonProt2SetUS", "Enter a valid time out value (0-650)", "CMD_SET_REQ");
         }
 
         [Fact]
@@ -41,14 +34,9 @@ namespace smartCommander.Tests
             using Window window = new Window();
             window.Connect("Proteus_3");
 
-            window.Click("buttonProt3ScanStart");
-            window.Click("buttonProt3GetUS");
-            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_SCANSTART_CNF") && window.Commands.Contains("CMD_GET_CNF")), window.Commands + window.Messages);
+            window.ExpectAnswered("buttonProt3ScanStart", "CMD_SCANSTART_CNF", "buttonProt3GetUS", "CMD_GET_CNF");
 
-            window.Text("tbProt3ConnectAddr", "0123");
-            window.Click("buttonProt3Connect");
-            window.ExpectMessage("Enter valid 6 uint8_t BT MAC address");
-            Assert.DoesNotContain("CMD_CONNECT_REQ", window.Commands);
+            window.ExpectRejected("tbProt3ConnectAddr", "0123", "buttonProt3Connect", "Enter valid 6 uint8_t BT MAC address", "CMD_CONNECT_REQ");
         }
 
         [Fact]
@@ -57,14 +45,9 @@ namespace smartCommander.Tests
             using Window window = new Window();
             window.Connect("Proteus_e");
 
-            window.Click("buttonProtEGetState");
-            window.Click("buttonProtERst");
-            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_GETSTATE_CNF") && window.Commands.Contains("CMD_RESET_CNF")), window.Commands + window.Messages);
+            window.ExpectAnswered("buttonProtEGetState", "CMD_GETSTATE_CNF", "buttonProtERst", "CMD_RESET_CNF");
 
-            window.Text("tbProtEBondID", "A1");
-            window.Click("buttonProtEDelBonds");
-            window.ExpectMessage("Enter a valid 2 byte (4 digits) bond-ID");
-            Assert.DoesNotContain("CMD_DELETEBONDS_REQ", window.Commands);
+            window.ExpectRejected("tbProtEBondID", "A1", "buttonProtEDelBonds", "Enter a valid 2 byte (4 digits) bond-ID", "CMD_DELETEBONDS_REQ");
         }
 
         [Fact]
@@ -73,15 +56,10 @@ namespace smartCommander.Tests
             using Window window = new Window();
             window.Connect("Thyone_1");
 
-            window.Click("buttonThy1GetState");
-            window.Click("buttonThy1USGet");
-            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_GETSTATE_CNF") && window.Commands.Contains("CMD_GET_CNF")), window.Commands + window.Messages);
+            window.ExpectAnswered("buttonThy1GetState", "CMD_GETSTATE_CNF", "buttonThy1USGet", "CMD_GET_CNF");
 
             window.Select("cbThy1UserSettings", "RF_NUM_RETRIES");
-            window.Text("tbThy1USparam", "abc");
-            window.Click("buttonThy1USSet");
-            window.ExpectMessage("Invalid value");
-            Assert.DoesNotContain("CMD_SET_REQ", window.Commands);
+            window.ExpectRejected("tbThy1USparam", "abc", "buttonThy1USSet", "Invalid value", "CMD_SET_REQ");
         }
     }
 }

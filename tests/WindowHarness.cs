@@ -93,6 +93,27 @@ namespace smartCommander.Tests
         public void ExpectMessage(string text) => Assert.True(WaitFor(() => Messages.Contains(text)), Messages);
 
         /// <summary>
+        /// Clicks both command buttons and waits for both answers in the command window.
+        /// </summary>
+        public void ExpectAnswered(string button1, string answer1, string button2, string answer2)
+        {
+            Click(button1);
+            Click(button2);
+            Assert.True(WaitFor(() => Commands.Contains(answer1) && Commands.Contains(answer2)), Commands + Messages);
+        }
+
+        /// <summary>
+        /// Enters the text and clicks the button: the warning appears and the request is not sent.
+        /// </summary>
+        public void ExpectRejected(string textBox, string text, string button, string warning, string request)
+        {
+            Text(textBox, text);
+            Click(button);
+            ExpectMessage(warning);
+            Assert.DoesNotContain(request, Commands);
+        }
+
+        /// <summary>
         /// Picks the module, starts the module stand-in on a new port, picks that port and connects.
         /// </summary>
         public void Connect(string module)
