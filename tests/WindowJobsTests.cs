@@ -51,7 +51,7 @@ namespace smartCommander.Tests
         }
 
         [Fact]
-        public void TrafficViewShowsFramesInHexOrAsciiWithTimeStampsAndLogsThemToTheCommandFile()
+        public void TrafficViewShowsFramesInHexOrAsciiWithTimeStampsAndLogsThemToTheCommandFileWhoseFolderOpens()
         {
             using Window window = new Window();
             window.Connect("Tarvos_3");
@@ -83,6 +83,14 @@ namespace smartCommander.Tests
             string log = File.ReadAllText(logPath).Substring((int)logLength);
             Assert.Contains("TX->CMD_DATA_REQ: 02000548656C6C6F45", log);
             Assert.Contains("RX<-CMD_DATAEX_IND: 02810648656C6C6FC403", log);
+            WithRecordingXdgOpen(opened =>
+            {
+                window.Click("logWindowOpen");
+                window.Click("cmdWindowOpen");
+                Assert.True(window.WaitFor(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 2), window.Messages);
+                Assert.Equal(new[] { Path.GetDirectoryName(logPath), Path.GetDirectoryName(logPath) }, File.ReadAllLines(opened));
+            });
+            Assert.DoesNotContain("Error opening log folder", window.Messages);
 
             window.Click("logWindowCopy");
             Assert.Equal(window.Messages, Clipboard.GetText());
@@ -140,14 +148,7 @@ namespace smartCommander.Tests
         [Fact]
         public void HelpLinksOpenTheirPages()
         {
-            string bin = Path.Combine(Path.GetTempPath(), "xdg-open-" + Guid.NewGuid().ToString("N"));
-            string opened = Path.Combine(bin, "opened");
-            Directory.CreateDirectory(bin);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + opened + "\"\n");
-            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open"))!.WaitForExit();
-            string? path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-            try
+            WithRecordingXdgOpen(opened =>
             {
                 using Window window = new Window();
                 window.Select("cbSupportedModules", "Tarvos_3");
@@ -167,6 +168,25 @@ namespace smartCommander.Tests
                     "https://www.module-vendor.example/ACC",
                     "https://www.module-vendor.example/en/support/contact/wireless-connectivity"
                 }, File.ReadAllLines(opened).OrderBy(url => url, StringComparer.Ordinal));
+            });
+        }
+
+        /// <summary>
+        /// Runs the action with an xdg-open first on PATH that appends each argument it gets, one a line, to the
+        /// file handed to the action.
+        /// </summary>
+        private static void WithRecordingXdgOpen(Action<string> action)
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "xdg-open-" + Guid.NewGuid().ToString("N"));
+            string opened = Path.Combine(bin, "opened");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + opened + "\"\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open"))!.WaitForExit();
+            string? path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                action(opened);
             }
             finally
             {

@@ -5,10 +5,16 @@ namespace utilities_csharp.general
     static class general
     {
         /// <summary>
-        /// Opens the folder with the desktop's file handler (Explorer on Windows, xdg-open elsewhere).
+        /// Opens the folder with the desktop's file handler (Explorer on Windows). Mono's shell execute
+        /// throws, so there xdg-open is started directly.
         /// </summary>
         public static void OpenInExplorer(string path)
         {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + path + "\"") { UseShellExecute = false });
+                return;
+            }
             Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
         }
     }
