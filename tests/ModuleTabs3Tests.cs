@@ -51,12 +51,15 @@ namespace smartCommander.Tests
         }
 
         [Fact]
-        public void Thyone1TabCommandsReachTheModuleAndANonNumericRetryCountIsRejected()
+        public void Thyone1TabCommandsReachTheModuleResetWaitsForTheStartAndANonNumericRetryCountIsRejected()
         {
             using Window window = new Window();
             window.Connect("Thyone_1");
 
             window.ExpectAnswered("buttonThy1GetState", "CMD_GETSTATE_CNF", "buttonThy1USGet", "CMD_GET_CNF");
+            window.Click("buttonThy1Rst");
+            Assert.True(window.WaitFor(() => window.Commands.Contains("CMD_RESET_CNF") && window.Commands.Contains("CMD_START_IND")), window.Commands);
+            Assert.DoesNotContain("timed out", window.Messages);
 
             window.Select("cbThy1UserSettings", "RF_NUM_RETRIES");
             window.ExpectRejected("tbThy1USparam", "abc", "buttonThy1USSet", "Invalid value", "CMD_SET_REQ");

@@ -5,7 +5,8 @@ It opens a pseudo-terminal and links its other end under the name given (such as
 program lists it as a serial port, and plays the module named by its WirelessModules name:
 - framed modules (start byte 0x02, one or two length bytes, XOR checksum) answer each request with its
   confirmation (request | 0x40, status 0x00 = success); a data request is also answered with the module's data
-  indication carrying the data back, so that receiving, ping and echo run;
+  indication carrying the data back, so that receiving, ping and echo run; Thyone_1 follows the confirmation
+  of a reset request with the frame 0x73 that tells the module has started again;
 - AT modules (Stephano_1, Daphnis_1) answer each command line with "OK";
 - Transparent sends every byte back.
 
@@ -33,7 +34,7 @@ MODULES = {name: (1, ONE_BYTE_FAMILY) for name in (
     "Tarvos_1", "Tarvos_2", "Tarvos_3", "Telesto_1", "Telesto_2", "Telesto_3", "Thebe_1", "Thebe_2",
     "Themisto_1", "Titania", "Thadeus", "Thalassa", "Triton")}
 MODULES["Metis_e"] = (1, {0x01: ([0x41], 0x81, 2, [], False)})
-MODULES["Thyone_1"] = (2, THYONE)
+MODULES["Thyone_1"] = (2, THYONE, {0x00: 0x73})
 PROTEUS_SOURCE = [0x11, 0x22, 0x33, 0x44, 0x55, 0x66]
 for name in ("Proteus_1", "Proteus_2", "Proteus_3", "Proteus_e"):
     MODULES[name] = (2, {0x04: ([0x44, 0xC4], 0x84, 0, PROTEUS_SOURCE, True)})
@@ -53,9 +54,10 @@ def frame(cmd, payload, length_bytes):
 
 
 class FramedModule:
-    def __init__(self, length_bytes, data_requests):
+    def __init__(self, length_bytes, data_requests, follow_ups=None):
         self.length_bytes = length_bytes
         self.data_requests = data_requests
+        self.follow_ups = follow_ups or {}  # request -> the frame (no payload) sent after its confirmation
         self.buffer = bytearray()
 
     def receive(self, data):
@@ -77,7 +79,8 @@ class FramedModule:
 
     def answer(self, cmd, payload):
         if cmd not in self.data_requests:
-            return frame(cmd | 0x40, [0x00], self.length_bytes)
+            follow_up = frame(self.follow_ups[cmd], [], self.length_bytes) if cmd in self.follow_ups else b""
+            return frame(cmd | 0x40, [0x00], self.length_bytes) + follow_up
         confirmations, indication, skip, source, rssi_after_source = self.data_requests[cmd]
         data = list(payload[skip:])
         fields = source + [RSSI] + data if rssi_after_source else source + data + [RSSI]
