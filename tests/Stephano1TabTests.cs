@@ -4,7 +4,7 @@ namespace smartCommander.Tests
     public class Stephano1TabTests
     {
         [Fact]
-        public void TabCommandsReachTheModuleAndAnInvalidLinkIdIsRejected()
+        public void TabCommandsReachTheModuleSocketDataFollowsThePromptAndAnInvalidLinkIdIsRejected()
         {
             using Window window = new Window();
             window.Connect("Stephano_1");
@@ -16,6 +16,14 @@ namespace smartCommander.Tests
                 && window.Commands.Split('\n').Count(line => line.Trim() == "OK") == 2), window.Commands + window.Messages);
 
             SelectPage(window, "tabPageStephano1Socket");
+            window.Text("textBoxStephano1SocketStartLinkID", "1");
+            window.Text("textBoxStephano1SocketStartRemoteIP", "127.0.0.1");
+            window.Text("textBoxStephano1SocketStartRemotePort", "5000");
+            window.Click("buttonStephano1SocketSend");
+            Assert.True(window.WaitFor(() => window.Commands.Split('\n').Count(line => line.Trim() == "OK") == 4), window.Commands + window.Messages);
+            Assert.Matches(@"AT\+SOCKSEND=1,5\n\n.*\nOK\n\n.*\n>\n\n.*\nTransparent data:\nHello\n\n.*\nOK\n", window.Commands);
+            Assert.DoesNotContain("timed out", window.Messages);
+
             window.Text("textBoxStephano1SocketStartLinkID", "");
             window.Click("buttonStephano1SocketClose");
             window.ExpectMessage("Enter valid link ID");

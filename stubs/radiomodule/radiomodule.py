@@ -7,7 +7,8 @@ program lists it as a serial port, and plays the module named by its WirelessMod
   confirmation (request | 0x40, status 0x00 = success); a data request is also answered with the module's data
   indication carrying the data back, so that receiving, ping and echo run; Thyone_1 follows the confirmation
   of a reset request with the frame 0x73 that tells the module has started again;
-- AT modules (Stephano_1, Daphnis_1) answer each command line with "OK";
+- AT modules (Stephano_1, Daphnis_1) answer each command line with "OK"; Stephano_1 follows the "OK" to a command
+  that announces data with the prompt ">", takes the data (its length is in the command) and answers it with "OK";
 - Transparent sends every byte back.
 
 Usage: radiomodule.py MODULE LINK     (runs until stopped)
@@ -41,6 +42,10 @@ for name in ("Proteus_1", "Proteus_2", "Proteus_3", "Proteus_e"):
 # Proteus-IV: the data request and indication start with the connection ID; the indication answers on it.
 MODULES["Proteus_4"] = (2, {0x04: ([0x44, 0xC4], 0x84, 1, [0x00], True)})
 AT_MODULES = ("Stephano_1", "Daphnis_1")
+# Stephano_1 commands that the program follows with data after the prompt. The length is the last parameter, but for
+# SOCKSEND ([link ID,] length[, remote IP, remote port]) the second when a link ID leads (an even count).
+STEPHANO_DATA_COMMANDS = ("AT+SOCKSEND", "AT+BLEGATTCWRITE", "AT+BLEGATTSNOTIFY", "AT+BLEGATTSINDICATE",
+                          "AT+BLEGATTSSETATTR", "AT+USEROTA", "AT+HTTPPOST", "AT+HTTPURLCFG")
 
 
 def frame(cmd, payload, length_bytes):
@@ -88,14 +93,37 @@ class FramedModule:
 
 
 class ATModule:
-    def __init__(self):
+    def __init__(self, data_commands=()):
+        self.data_commands = data_commands
         self.buffer = b""
+        self.awaited = 0  # bytes of announced data still to come
 
     def receive(self, data):
         self.buffer += data
-        lines = self.buffer.split(b"\r\n")
-        self.buffer = lines.pop()
-        return b"".join(b"OK\r\n" for line in lines if line)
+        answer = b""
+        while True:
+            if self.awaited:
+                if len(self.buffer) < self.awaited:
+                    return answer
+                self.buffer = self.buffer[self.awaited:]
+                self.awaited = 0
+                answer += b"OK\r\n"
+            line, crlf, rest = self.buffer.partition(b"\r\n")
+            if not crlf:
+                return answer
+            self.buffer = rest
+            if line:
+                answer += b"OK\r\n"
+                self.awaited = self.announced_length(line.decode("ascii", "replace"))
+                if self.awaited:
+                    answer += b">"
+
+    def announced_length(self, line):
+        name, _, params = line.partition("=")
+        if name not in self.data_commands:
+            return 0
+        values = params.split(",")
+        return int(values[len(values) % 2 == 0] if name == "AT+SOCKSEND" else values[-1])
 
 
 class TransparentModule:
@@ -107,7 +135,7 @@ def make_module(name):
     if name in MODULES:
         return FramedModule(*MODULES[name])
     if name in AT_MODULES:
-        return ATModule()
+        return ATModule(STEPHANO_DATA_COMMANDS if name == "Stephano_1" else ())
     if name == "Transparent":
         return TransparentModule()
     sys.exit("unknown module " + name)
