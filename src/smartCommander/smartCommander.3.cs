@@ -847,14 +847,8 @@ namespace smartCommander
         {
             // UseShellExecute must be true on .NET 6 to open a URL or mailto link with the default
             // handler; otherwise Process.Start tries to run the string as an executable and fails.
-            // Mono's shell execute finds xdg-open but never starts it (it throws), so there
-            // xdg-open is started directly.
-            if (Type.GetType("Mono.Runtime") != null)
-            {
-                Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
-                return;
-            }
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            // OpenInExplorer does that, and starts xdg-open directly under Mono.
+            general.general.OpenInExplorer(url);
         }
 
         private void linkLabel_OpenDriver_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

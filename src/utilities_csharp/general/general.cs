@@ -5,8 +5,9 @@ namespace utilities_csharp.general
     static class general
     {
         /// <summary>
-        /// Opens the folder with the desktop's file handler (Explorer on Windows). Mono's shell execute
-        /// throws, so there xdg-open is started directly.
+        /// Opens the folder, or a URL or mailto link, with the desktop's handler (Explorer on Windows).
+        /// Mono's shell execute finds xdg-open but never starts it (it throws), so there xdg-open is
+        /// started directly.
         /// </summary>
         public static void OpenInExplorer(string path)
         {
