@@ -40,9 +40,9 @@ namespace smartCommander.Tests
                 window.Text("textBox_test_ping_timeout", "1000");
                 window.Text("textBox_test_ping_interval", "0");
                 window.Text("textBox_test_ping_addrmode", "0");
-                window.Click("button_test_ping_start");
-                Assert.True(window.WaitFor(() => Regex.Matches(window.Commands, indication).Count >= 6), window.Commands);
-                window.Click("button_test_ping_stop");
+                window.RunUntil("button_test_ping_start", () => Regex.Matches(window.Commands, indication).Count >= 6,
+                    () => window.Get<Button>("button_test_ping_stop").PerformClick());
+                Assert.True(Regex.Matches(window.Commands, indication).Count >= 6, window.Commands);
                 Thread ping = window.Get<Thread>("pingThread");
                 Assert.True(window.WaitFor(() => !ping.IsAlive), window.Messages);
                 Assert.True(window.WaitFor(() => Regex.IsMatch(window.Messages, @"Ping test stopped\s+\S+\s+[1-9]\d* OK")), window.Messages);
@@ -56,12 +56,13 @@ namespace smartCommander.Tests
                 window.Text("tbDataTransmissionPayload", "A1 B2 C3 D4 E5 F6");
                 window.Text("tbDataTransmissionCount", "1");
                 window.Text("tbDataTransmissionInterval", "0");
-                window.Click(dataButton);
                 // The request and its indication show the data once each; every further indication is an echo's.
-                Assert.True(window.WaitFor(() => Regex.Matches(window.Commands, "A1B2C3D4E5F6").Count >= 4), window.Commands);
-                tabs.SelectedTab = testTab;
-                window.Pump(50);
-                window.Click("button_test_echo_stop");
+                window.RunUntil(dataButton, () => Regex.Matches(window.Commands, "A1B2C3D4E5F6").Count >= 4, () =>
+                {
+                    tabs.SelectedTab = testTab;
+                    window.Get<Button>("button_test_echo_stop").PerformClick();
+                });
+                Assert.True(Regex.Matches(window.Commands, "A1B2C3D4E5F6").Count >= 4, window.Commands);
                 Thread echo = window.Get<Thread>("echoThread");
                 Assert.True(window.WaitFor(() => !echo.IsAlive), window.Messages);
                 window.ExpectMessage("Echo test stopped");

@@ -88,6 +88,32 @@ namespace smartCommander.Tests
         }
 
         /// <summary>
+        /// Clicks the start button, then calls stop once the condition holds or after the time-out. Ping and echo
+        /// against the stand-in answer each other as fast as the window prints, so its queue may never empty and a
+        /// pump never return: the check is posted into that queue and stops them from there.
+        /// </summary>
+        public void RunUntil(string start, Func<bool> condition, Action stop, int timeoutMs = 5000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            bool stopped = false;
+            void Check()
+            {
+                if (condition() || watch.ElapsedMilliseconds > timeoutMs)
+                {
+                    stop();
+                    stopped = true;
+                }
+                else
+                {
+                    Form.BeginInvoke((Action)Check);
+                }
+            }
+            Get<Button>(start).PerformClick();
+            Form.BeginInvoke((Action)Check);
+            WaitFor(() => stopped, timeoutMs + 1000);
+        }
+
+        /// <summary>
         /// Fails the test unless the message window shows the text within the time-out.
         /// </summary>
         public void ExpectMessage(string text) => Assert.True(WaitFor(() => Messages.Contains(text)), Messages);
