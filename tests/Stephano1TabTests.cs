@@ -4,7 +4,7 @@ namespace smartCommander.Tests
     public class Stephano1TabTests
     {
         [Fact]
-        public void TabCommandsReachTheModuleSocketDataFollowsThePromptAndAnInvalidLinkIdIsRejected()
+        public void TabCommandsReachTheModuleSocketDataFollowsThePromptAnInvalidLinkIdIsRejectedAndAFileIsWritten()
         {
             using Window window = new Window();
             window.Connect("Stephano_1");
@@ -28,6 +28,18 @@ namespace smartCommander.Tests
             window.Click("buttonStephano1SocketClose");
             window.ExpectMessage("Enter valid link ID");
             Assert.DoesNotContain("SOCKCLOSE", window.Commands);
+
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            File.WriteAllText(file, "cert-data-123");
+            SelectPage(window, "tabPageStephano1Download");
+            window.Text("textBoxStephano1DownloadFilename", file);
+            window.Text("textBoxStephano1DownloadFSFilename", "hello.txt");
+            window.Click("buttonStephano1DownloadFSWrite");
+            File.Delete(file);
+            window.ExpectMessage("Download successfull");
+            Assert.Matches(@"AT\+FSWRITE=""hello.txt"",0,13\n\n.*\n>\n\n.*\nTransparent data:\ncert-data-123\n\n.*\nOK\n", window.Commands);
+            Assert.DoesNotContain("can't be downloaded", window.Messages);
+            Assert.DoesNotContain("timed out", window.Messages);
         }
 
         /// <summary>

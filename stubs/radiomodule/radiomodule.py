@@ -8,7 +8,8 @@ program lists it as a serial port, and plays the module named by its WirelessMod
   indication carrying the data back, so that receiving, ping and echo run; Thyone_1 follows the confirmation
   of a reset request with the frame 0x73 that tells the module has started again;
 - AT modules (Stephano_1, Daphnis_1) answer each command line with "OK"; Stephano_1 follows the "OK" to a command
-  that announces data with the prompt ">", takes the data (its length is in the command) and answers it with "OK";
+  that announces data with the prompt ">" (a file or flash segment write gets the prompt alone), takes the data
+  (its length is in the command) and answers it with "OK";
 - Transparent sends every byte back.
 
 Usage: radiomodule.py MODULE LINK     (runs until stopped)
@@ -45,7 +46,10 @@ AT_MODULES = ("Stephano_1", "Daphnis_1")
 # Stephano_1 commands that the program follows with data after the prompt. The length is the last parameter, but for
 # SOCKSEND ([link ID,] length[, remote IP, remote port]) the second when a link ID leads (an even count).
 STEPHANO_DATA_COMMANDS = ("AT+SOCKSEND", "AT+BLEGATTCWRITE", "AT+BLEGATTSNOTIFY", "AT+BLEGATTSINDICATE",
-                          "AT+BLEGATTSSETATTR", "AT+USEROTA", "AT+HTTPPOST", "AT+HTTPURLCFG")
+                          "AT+BLEGATTSSETATTR", "AT+USEROTA", "AT+HTTPPOST", "AT+HTTPURLCFG", "AT+MFGWRITE",
+                          "AT+FSWRITE", "AT+FLASHSEGWRITE")
+# Of these, the ones whose callers take the prompt as the first answer: they get it without the "OK".
+STEPHANO_PROMPT_ONLY = ("AT+FSWRITE", "AT+FLASHSEGWRITE")
 
 
 def frame(cmd, payload, length_bytes):
@@ -93,8 +97,9 @@ class FramedModule:
 
 
 class ATModule:
-    def __init__(self, data_commands=()):
+    def __init__(self, data_commands=(), prompt_only=()):
         self.data_commands = data_commands
+        self.prompt_only = prompt_only
         self.buffer = b""
         self.awaited = 0  # bytes of announced data still to come
 
@@ -113,8 +118,10 @@ class ATModule:
                 return answer
             self.buffer = rest
             if line:
-                answer += b"OK\r\n"
-                self.awaited = self.announced_length(line.decode("ascii", "replace"))
+                text = line.decode("ascii", "replace")
+                self.awaited = self.announced_length(text)
+                if not self.awaited or text.partition("=")[0] not in self.prompt_only:
+                    answer += b"OK\r\n"
                 if self.awaited:
                     answer += b">"
 
@@ -135,7 +142,7 @@ def make_module(name):
     if name in MODULES:
         return FramedModule(*MODULES[name])
     if name in AT_MODULES:
-        return ATModule(STEPHANO_DATA_COMMANDS if name == "Stephano_1" else ())
+        return ATModule(STEPHANO_DATA_COMMANDS, STEPHANO_PROMPT_ONLY) if name == "Stephano_1" else ATModule()
     if name == "Transparent":
         return TransparentModule()
     sys.exit("unknown module " + name)
