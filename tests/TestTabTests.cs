@@ -40,9 +40,8 @@ namespace smartCommander.Tests
                 window.Text("textBox_test_ping_timeout", "1000");
                 window.Text("textBox_test_ping_interval", "0");
                 window.Text("textBox_test_ping_addrmode", "0");
-                window.RunUntil("button_test_ping_start", () => Regex.Matches(window.Commands, indication).Count >= 6,
-                    () => window.Get<Button>("button_test_ping_stop").PerformClick());
-                Assert.True(Regex.Matches(window.Commands, indication).Count >= 6, window.Commands);
+                Assert.True(window.RunUntil("button_test_ping_start", () => Regex.Matches(window.Commands, indication).Count >= 6,
+                    () => window.Get<Button>("button_test_ping_stop").PerformClick()), window.Commands);
                 Thread ping = window.Get<Thread>("pingThread");
                 Assert.True(window.WaitFor(() => !ping.IsAlive), window.Messages);
                 Assert.True(window.WaitFor(() => Regex.IsMatch(window.Messages, @"Ping test stopped\s+\S+\s+[1-9]\d* OK")), window.Messages);
@@ -57,12 +56,11 @@ namespace smartCommander.Tests
                 window.Text("tbDataTransmissionCount", "1");
                 window.Text("tbDataTransmissionInterval", "0");
                 // The request and its indication show the data once each; every further indication is an echo's.
-                window.RunUntil(dataButton, () => Regex.Matches(window.Commands, "A1B2C3D4E5F6").Count >= 4, () =>
+                Assert.True(window.RunUntil(dataButton, () => Regex.Matches(window.Commands, "A1B2C3D4E5F6").Count >= 4, () =>
                 {
                     tabs.SelectedTab = testTab;
                     window.Get<Button>("button_test_echo_stop").PerformClick();
-                });
-                Assert.True(Regex.Matches(window.Commands, "A1B2C3D4E5F6").Count >= 4, window.Commands);
+                }), window.Commands);
                 Thread echo = window.Get<Thread>("echoThread");
                 Assert.True(window.WaitFor(() => !echo.IsAlive), window.Messages);
                 window.ExpectMessage("Echo test stopped");

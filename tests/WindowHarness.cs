@@ -88,17 +88,19 @@ namespace smartCommander.Tests
         }
 
         /// <summary>
-        /// Clicks the start button, then calls stop once the condition holds or after the time-out. Ping and echo
-        /// against the stand-in answer each other as fast as the window prints, so its queue may never empty and a
-        /// pump never return: the check is posted into that queue and stops them from there.
+        /// Clicks the start button, then calls stop once the condition holds or after the time-out; false when it
+        /// did not hold. Ping and echo against the stand-in answer each other as fast as the window prints, so its
+        /// queue may never empty and a pump never return: the check is posted into that queue and stops them there.
         /// </summary>
-        public void RunUntil(string start, Func<bool> condition, Action stop, int timeoutMs = 5000)
+        public bool RunUntil(string start, Func<bool> condition, Action stop, int timeoutMs = 5000)
         {
             Stopwatch watch = Stopwatch.StartNew();
             bool stopped = false;
+            bool held = false;
             void Check()
             {
-                if (condition() || watch.ElapsedMilliseconds > timeoutMs)
+                held = condition();
+                if (held || watch.ElapsedMilliseconds > timeoutMs)
                 {
                     stop();
                     stopped = true;
@@ -111,6 +113,7 @@ namespace smartCommander.Tests
             Get<Button>(start).PerformClick();
             Form.BeginInvoke((Action)Check);
             WaitFor(() => stopped, timeoutMs + 1000);
+            return held;
         }
 
         /// <summary>
