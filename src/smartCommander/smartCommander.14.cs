@@ -327,8 +327,14 @@ namespace smartCommander
 
             byte[] binaryContentToDownload = File.ReadAllBytes(textBoxStephano1DownloadFilename.Text);
 
+            if (binaryContentToDownload.Length > UInt16.MaxValue)
+            {
+                outputMessage("File too large (max 65535 bytes)", GlobalVar.MESSAGE_COLOR_WARNING);
+                return;
+            }
+
             // The write always starts at offset 0 and the length is cast to UInt16; files over
-            // 65535 bytes wrap the announced length while all bytes are still streamed.
+            // 65535 bytes are rejected above, so the announced length matches the bytes streamed.
             packet CmdFS_CmdFS_Write = stephano1Obj.getCmdFS_Write(textBoxStephano1DownloadFSFilename.Text, 0, (UInt16)binaryContentToDownload.Length);
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(CmdFS_CmdFS_Write, MessageType.sent, DateTime.Now));
 
