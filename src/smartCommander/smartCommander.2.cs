@@ -712,8 +712,15 @@ namespace smartCommander
 
             // This gives the characters per line, measured by the width of "M" in the window font.
             // For example, 600 px divided by a 12 px "M" gives 50. Every wrap loop below takes the
-            // remainder by this value, so it has to be set before any packet is printed.
-            lineBreakLength = neededSpaceForDisplaying / TextRenderer.MeasureText("M", commandWindow.Font).Width;
+            // remainder by this value, so it has to be set before any packet is printed. A
+            // minimized or nearly closed window gives too few characters to wrap a line (0 would
+            // divide by zero, 1 or 2 would insert line breaks without end), so the last length
+            // stays then.
+            Int32 charactersPerLine = neededSpaceForDisplaying / TextRenderer.MeasureText("M", commandWindow.Font).Width;
+            if (charactersPerLine > Environment.NewLine.Length)
+            {
+                lineBreakLength = charactersPerLine;
+            }
         }
 
    
