@@ -778,10 +778,13 @@ namespace smartCommander
                 configBlocks.Add((byte)c_func.SelectedIndex);
                 if (c_func.SelectedIndex == 3)
                 {
-                    // When the period text is not a number from 0 to 65535, the method returns
-                    // here, after the length, id and function bytes are already in the list.
+                    // When the period text is not a number from 0 to 65535, the length, id and
+                    // function bytes already added are removed, a warning is shown and the method
+                    // returns.
                     if (!ushort.TryParse(t_period.Text, out tempUShort))
                     {
+                        configBlocks.RemoveRange(configBlocks.Count - 3, 3);
+                        outputMessage("Enter valid PWM period", MESSAGE_COLOR_WARNING);
                         return;
                     }
                     // The period goes low byte first, so 1000 is sent as 232 (1000 % 256) and then
