@@ -254,10 +254,6 @@ namespace smartCommander
         /// </summary>
         private void pingThreadfunc()
         {
-            // The abort flag is cleared at the start. A stop request left over from an earlier run
-            // would otherwise end this run straight away.
-            abortpingThread = false;
-
             /* clear the old data indications */
             for(int i=0; i< MAX_DATAINDICATIONS; i++)
             {
@@ -308,8 +304,8 @@ namespace smartCommander
                 return;
             }
             int timeout_ms=0;
-            // The timeout and interval are parsed but not range checked. A negative interval would
-            // make the sleep after a success throw.
+            // The timeout is parsed but not range checked. The interval must not be negative,
+            // since it is used as the sleep after a success.
             if (!Int32.TryParse(textBox_test_ping_timeout.Text, out timeout_ms))
             {
                 outputMessage("Invalid value for timeout", GlobalVar.MESSAGE_COLOR_ERROR);
@@ -317,7 +313,7 @@ namespace smartCommander
                 return;
             }
             int interval_ms=0;
-            if (!Int32.TryParse(textBox_test_ping_interval.Text, out interval_ms))
+            if (!Int32.TryParse(textBox_test_ping_interval.Text, out interval_ms) || (interval_ms < 0))
             {
                 outputMessage("Invalid value for interval", GlobalVar.MESSAGE_COLOR_ERROR);
                 packetstoprint_quiet = false;
@@ -459,7 +455,7 @@ namespace smartCommander
            
             // The ping timer starts only after the first packet has been handed to the module.
             sw.Restart();
-            while (abortpingThread == false)
+            while ((abortpingThread == false) && (pingThread == System.Threading.Thread.CurrentThread))
             {
                 // No matching echo arrived in time. This counts as a failure, and a new packet is
                 // sent instead of retrying the old one.
@@ -828,6 +824,10 @@ namespace smartCommander
             this.button_test_echo_stop.Enabled = false;
             this.button_test_ping_start.Enabled = false;
             this.button_test_ping_stop.Enabled = true;
+
+            // The abort flag is cleared before the thread starts. A stop request left over from an
+            // earlier run would otherwise end this run straight away.
+            abortpingThread = false;
 
             // Like echo, ping runs on a background thread that does not block the application from
             // exiting.
