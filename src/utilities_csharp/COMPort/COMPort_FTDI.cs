@@ -530,12 +530,19 @@ namespace utilities_csharp.COMPort
             // Clearing the callback while the thread may still be inside a read makes its call
             // throw; the loop's catch swallows that.
             processRxBytesfunc = null;
+            EventWaitHandle rxEvent = FTDI_eventhandle;
             FTDI_eventhandle = null;
 
             if (openSerialDevice != null)
             {
                 openSerialDevice.Close();
                 openSerialDevice = null;
+            }
+            // Wake a receive thread blocked in Wait so it sees the closed port and exits.
+            if (rxEvent != null)
+            {
+                rxEvent.Set();
+                rxEvent.Dispose();
             }
             return COMPort_Interface_Errors.OK;
         }
