@@ -154,8 +154,19 @@ namespace utilities_csharp.LOG
                         // The flag is set before sleeping so a producer that enqueues now sees it
                         // and interrupts; an interrupt that arrives before Sleep still wakes it,
                         // because a pending interrupt makes Sleep throw at once.
-                        isSleepingLogThread = true;
-                        Thread.Sleep(Timeout.Infinite);
+                        bool sleep;
+                        lock (log_queue_text)
+                        {
+                            sleep = log_queue_text.IsEmpty;
+                            if (sleep)
+                            {
+                                isSleepingLogThread = true;
+                            }
+                        }
+                        if (sleep)
+                        {
+                            Thread.Sleep(Timeout.Infinite);
+                        }
                     }
                 }
                 catch (ThreadInterruptedException)
@@ -203,10 +214,13 @@ namespace utilities_csharp.LOG
 
             // Only interrupts when the thread is asleep, so a busy thread is not woken repeatedly;
             // the flag is cleared first to avoid a second interrupt from another caller.
-            if (isSleepingLogThread)
+            lock (log_queue_text)
             {
-                isSleepingLogThread = false;
-                LOGThread.Interrupt();
+                if (isSleepingLogThread)
+                {
+                    isSleepingLogThread = false;
+                    LOGThread.Interrupt();
+                }
             }
         }
 
@@ -223,10 +237,13 @@ namespace utilities_csharp.LOG
 
             log_queue_text.Enqueue(type);
 
-            if (isSleepingLogThread)
+            lock (log_queue_text)
             {
-                isSleepingLogThread = false;
-                LOGThread.Interrupt();
+                if (isSleepingLogThread)
+                {
+                    isSleepingLogThread = false;
+                    LOGThread.Interrupt();
+                }
             }
         }
 
