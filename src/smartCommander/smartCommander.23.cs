@@ -432,9 +432,6 @@ namespace smartCommander
         /// </summary>
         private void echoThreadfunc()
         {
-            // The flag is reset at entry, so a stop request made before this thread starts is
-            // ignored.
-            abortechoThread = false;
             byte[] payload = new byte[activeModule_interface.MAX_PAYLOAD_LENGTH];
             ushort payloadlen = 0;
             packet toSend = null;
@@ -479,7 +476,7 @@ namespace smartCommander
             }
 
             // run as long as not aborted
-            while (!abortechoThread)
+            while (!abortechoThread && (echoThread == System.Threading.Thread.CurrentThread))
             {                
                 // go thro data indication buffer
                 // echo back data

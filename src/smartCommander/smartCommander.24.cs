@@ -222,6 +222,11 @@ namespace smartCommander
             this.button_test_ping_start.Enabled = false;
             this.button_test_ping_stop.Enabled = false;
 
+            // The flag is cleared before the thread starts, so a stop request left over from an
+            // earlier run does not end this one; an earlier thread still running sees that it is
+            // no longer echoThread and ends.
+            abortechoThread = false;
+
             // The echo test runs on its own background thread, so it never keeps the process alive
             // after the form closes.
             echoThread = new System.Threading.Thread(echoThreadfunc);
