@@ -63,6 +63,11 @@ namespace smartCommander.Tests
 
             window.Select("cbThy1UserSettings", "RF_NUM_RETRIES");
             window.ExpectRejected("tbThy1USparam", "abc", "buttonThy1USSet", "Invalid value", "CMD_SET_REQ");
+
+            // A PWM pin without a period sends no configuration block.
+            window.Get<CheckBox>("cbThy1GPIO1").Checked = true;
+            window.Get<ComboBox>("cbThy1Gp1Func").SelectedIndex = 3;
+            window.ExpectRejected("tbThy1Gp1PWMperiod", "", "buttonThy1GpCfgSet", "Enter valid PWM period", "CMD_GPIO_LOCAL_SETCONFIG_REQ");
         }
     }
 }

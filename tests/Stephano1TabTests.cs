@@ -40,6 +40,13 @@ namespace smartCommander.Tests
             Assert.Matches(@"AT\+FSWRITE=""hello.txt"",0,13\n\n.*\n>\n\n.*\nTransparent data:\ncert-data-123\n\n.*\nOK\n", window.Commands);
             Assert.DoesNotContain("can't be downloaded", window.Messages);
             Assert.DoesNotContain("timed out", window.Messages);
+
+            // The write announces the length as 16 bits: a larger file is refused, not streamed past it.
+            File.WriteAllBytes(file, new byte[70000]);
+            window.Click("buttonStephano1DownloadFSWrite");
+            File.Delete(file);
+            window.ExpectMessage("File too large (max 65535 bytes)");
+            Assert.DoesNotContain(",0,4464", window.Commands);
         }
 
         /// <summary>

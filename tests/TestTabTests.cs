@@ -38,6 +38,10 @@ namespace smartCommander.Tests
 
                 window.Text("textBox_test_ping_packetsize", "8");
                 window.Text("textBox_test_ping_timeout", "1000");
+                window.Text("textBox_test_ping_interval", "-1");
+                window.Click("button_test_ping_start");
+                window.ExpectMessage("Invalid value for interval");
+                window.Click("button_test_ping_stop");
                 window.Text("textBox_test_ping_interval", "0");
                 window.Text("textBox_test_ping_addrmode", "0");
                 Assert.True(window.RunUntil("button_test_ping_start", () => Regex.Matches(window.Commands, indication).Count >= 6,
