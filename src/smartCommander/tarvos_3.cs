@@ -658,7 +658,7 @@ namespace smartCommander
                     cmdName = "CMD_DATA_REQ"; break;
                 case CMD_RESET_REQ:
                     cmdName = "CMD_RESET_REQ";break;
-                case 0x45:
+                case CMD_RESET_CNF:
                     cmdName = "CMD_RESET_CNF"; break;
                 case CMD_RESET_IND:
                     cmdName = "CMD_RESET_IND";break;
@@ -674,13 +674,13 @@ namespace smartCommander
                 case CMD_FACTORY_RESET_REQ:
                     cmdName = "CMD_FACTORY_RESET_REQ";break;
 
-                case 0x06:
+                case CMD_SET_CHANNEL_REQ:
                     cmdName = "CMD_SET_CHANNEL_REQ";break;
-                case 0x07:
+                case CMD_SET_DESTNETID_REQ:
                     cmdName = "CMD_SET_DESTNETID_REQ";break;
-                case 0x08:
+                case CMD_SET_DESTADDR_REQ:
                     cmdName = "CMD_SET_DESTADDR_REQ";break;
-                case 0x11:
+                case CMD_SET_PAPOWER_REQ:
                     cmdName = "CMD_SET_PAPOWER_REQ";break;
 
                 case CMD_SET_REQ:
@@ -692,26 +692,26 @@ namespace smartCommander
                     cmdName = "CMD_DATA_CNF";break;
 
                 //writecommand confirmationresponses from module
-                case 0x46:
+                case CMD_SET_CHANNEL_CNF:
                     cmdName = "CMD_SET_CHANNEL_CNF";break;
-                case 0x47:
+                case CMD_SET_DESTNETID_CNF:
                     cmdName = "CMD_SET_DESTNETID_CNF";break;
-                case 0x48:
+                case CMD_SET_DESTADDR_CNF:
                     cmdName = "CMD_SET_DESTADDR_CNF";break;
-                case 0x49:
+                case CMD_SET_CNF:
                     cmdName = "CMD_SET_CNF";break;
-                case 0x4A:
+                case CMD_GET_CNF:
                     cmdName = "CMD_GET_CNF";break;
 
-                case 0x4d:
+                case CMD_RSSI_CNF:
                     cmdName = "CMD_RSSI_CNF";break;
-                case 0x4E:
+                case CMD_SHUTDOWN_CNF:
                     cmdName = "CMD_SHUTDOWN_CNF";break;
-                case 0x4F:
+                case CMD_STANDBY_CNF:
                     cmdName = "CMD_STANDBY_CNF";break;
-                case 0x51:
+                case CMD_SET_PAPOWER_CNF:
                     cmdName = "CMD_SET_PAPOWER_CNF";break;
-                case 0x52:
+                case CMD_FACTORY_RESET_CNF:
                     cmdName = "CMD_FACTORY_RESET_CNF";break;
 
 

@@ -646,110 +646,110 @@ namespace smartCommander
             string commandName = "";
             switch (cmd)
             {
-                case 0x00:
+                case CMD_DATA_REQ:
                     commandName = "CMD_DATA_REQ";
                     break;
 
-                case 0x05:
+                case CMD_RESET_REQ:
                     commandName = "CMD_RESET_REQ";
                     break;
-                case 0x45:
+                case CMD_RESET_CNF:
                     commandName = "CMD_RESET_CNF";
                     break;
-                case 0x85:
+                case CMD_RESET_IND:
                     commandName = "CMD_RESET_IND";
                     break;
 
-                case 0x01:
+                case CMD_DATA_EX_REQ:
                     commandName = "CMD_DATA_EX_REQ";
                     break;
-                case 0x0D:
+                case CMD_RSSI_REQ:
                     commandName = "CMD_RSSI_REQ";
                     break;
-                case 0x0E:
+                case CMD_SHUTDOWN_REQ:
                     commandName = "CMD_SHUTDOWN_REQ";
                     break;
-                case 0x0F:
+                case CMD_STANDBY_REQ:
                     commandName = "CMD_STANDBY_REQ";
                     break;
-                case 0x12:
+                case CMD_FACTORY_RESET_REQ:
                     commandName = "CMD_FACTORY_RESET_REQ";
                     break;
 
-                case 0x06:
+                case CMD_SET_CHANNEL_REQ:
                     commandName = "CMD_SET_CHANNEL_REQ";
                     break;
-                case 0x07:
+                case CMD_SET_DESTNETID_REQ:
                     commandName = "CMD_SET_DESTNETID_REQ";
                     break;
-                case 0x08:
+                case CMD_SET_DESTADDR_REQ:
                     commandName = "CMD_SET_DESTADDR_REQ";
                     break;
-                case 0x11:
+                case CMD_SET_PAPOWER_REQ:
                     commandName = "CMD_SET_PAPOWER_REQ";
                     break;
 
-                case 0x09:
+                case CMD_SET_REQ:
                     commandName = "CMD_SET_REQ";
                     break;
-                case 0x0A:
+                case CMD_GET_REQ:
                     commandName = "CMD_GET_REQ";
                     break;
 
 
-                case 0x40:
+                case CMD_DATA_CNF:
                     commandName = "CMD_DATA_CNF";
                     break;
 
-                case 0x46:
+                case CMD_SET_CHANNEL_CNF:
                     commandName = "CMD_SET_CHANNEL_CNF";
                     break;
-                case 0x47:
+                case CMD_SET_DESTNETID_CNF:
                     commandName = "CMD_SET_DESTNETID_CNF";
                     break;
-                case 0x48:
+                case CMD_SET_DESTADDR_CNF:
                     commandName = "CMD_SET_DESTADDR_CNF";
                     break;
 
-                case 0x49:
+                case CMD_SET_CNF:
                     commandName = "CMD_SET_CNF";
                     break;
-                case 0x4A:
+                case CMD_GET_CNF:
                     commandName = "CMD_GET_CNF";
                     break;
-                case 0x4D:
+                case CMD_RSSI_CNF:
                     commandName = "CMD_RSSI_CNF";
                     break;
-                case 0x4E:
+                case CMD_SHUTDOWN_CNF:
                     commandName = "CMD_SHUTDOWN_CNF";
                     break;
-                case 0x4F:
+                case CMD_STANDBY_CNF:
                     commandName = "CMD_STANDBY_CNF";
                     break;
-                case 0x51:
+                case CMD_SET_PAPOWER_CNF:
                     commandName = "CMD_SET_PAPOWER_CNF";
                     break;
-                case 0x52:
+                case CMD_FACTORY_RESET_CNF:
                     commandName = "CMD_FACTORY_RESET_CNF";
                     break;
 
-                case 0x80:
+                case CMD_REPEAT_IND:
                     commandName = "CMD_REPEAT_IND";
                     break;
-                case 0x81:
+                case CMD_DATAEX_IND:
                     commandName = "CMD_DATAEX_IND";
                     break;
-                case 0x8F:
+                case CMD_STANDBY_IND:
                     commandName = "CMD_STANDBY_IND";
                     break;
-                case 0x90:
+                case CMD_DUTYCYCLE_IND:
                     commandName = "CMD_DUTYCYCLE_IND";
                     break;
 
-                case 0x44:
+                case CMD_SET_MODE_CNF:
                     commandName = "CMD_SET_MODE_CNF";
                     break;
-                case 0x04:
+                case CMD_SET_MODE_REQ:
                     commandName = "CMD_SET_MODE_REQ";
                     break;
 
