@@ -206,7 +206,7 @@ namespace smartCommander
                     // Only Transmission_Errors.Error stops the run; any other result moves on to
                     // the next packet. This overload takes an extra byte argument and a flag that
                     // the single-command handlers do not pass.
-                    Transmission_Errors t_ret = transmitPacket(packetToSend, proteus2Obj.TIME_OUT_MS, 0xC4, ref pkt, false);
+                    Transmission_Errors t_ret = transmitPacket(packetToSend, proteus2Obj.TIME_OUT_MS, proteus2Obj.datatransmission_response, ref pkt, false);
                     stopWatch.Stop();
 
                     if (Transmission_Errors.Error == t_ret)

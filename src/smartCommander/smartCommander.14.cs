@@ -696,7 +696,7 @@ namespace smartCommander
 
                     // This overload takes an extra byte of 0x40 and false as its last argument,
                     // unlike the plain data request, which uses the short overload.
-                    Transmission_Errors result = transmitPacket(CmdDataEx, tarvos1Obj.TIME_OUT_MS, (byte)(0x40), ref in_pkt, false);
+                    Transmission_Errors result = transmitPacket(CmdDataEx, tarvos1Obj.TIME_OUT_MS, tarvos1Obj.datatransmission_response, ref in_pkt, false);
 
                     sw.Stop();
 

@@ -373,7 +373,7 @@ namespace smartCommander
 					packet ret = null;
 					// This call uses a different transmitPacket overload from the single commands,
 					// with the extra arguments 64 and false.
-					var errorCode = transmitPacket(pCmd, tarvos2Obj.TIME_OUT_MS, 64, ref ret, false);
+					var errorCode = transmitPacket(pCmd, tarvos2Obj.TIME_OUT_MS, tarvos2Obj.datatransmission_response, ref ret, false);
 					stopWatch.Stop();
 
 					if (Transmission_Errors.Error == errorCode)

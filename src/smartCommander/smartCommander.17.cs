@@ -113,7 +113,7 @@ namespace smartCommander
                     // The send runs on a pool thread, so the received packet is not used here;
                     // only an Error result stops the loop, and any other result moves on to the
                     // next packet.
-                    Transmission_Errors t_err = transmitPacket(pktObjToSend, telesto2Obj.TIME_OUT_MS, 64, ref pktObjRcvd, false);
+                    Transmission_Errors t_err = transmitPacket(pktObjToSend, telesto2Obj.TIME_OUT_MS, telesto2Obj.datatransmission_response, ref pktObjRcvd, false);
                     sw.Stop();
 
                     if (t_err == Transmission_Errors.Error)

@@ -502,7 +502,7 @@ namespace smartCommander {
                     Transmission_Errors timeoutFlag = transmitPacket(
                         packetToSend,
                         telesto3Obj.TIME_OUT_MS,
-                        64,
+                        telesto3Obj.datatransmission_response,
                         ref rcvdPacket,
                         false);
                     timer.Stop();

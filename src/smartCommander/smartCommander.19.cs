@@ -139,7 +139,7 @@ namespace smartCommander
                     packet dummy_recv = null;
                     // Unlike the single commands, this call passes 64 and false as extra arguments
                     // to transmitPacket.
-                    Transmission_Errors exit_cond = transmitPacket(toSend, thadeusObj.TIME_OUT_MS, 64, ref dummy_recv, false);
+                    Transmission_Errors exit_cond = transmitPacket(toSend, thadeusObj.TIME_OUT_MS, thadeusObj.datatransmission_response, ref dummy_recv, false);
                     transmissionTimer.Stop();
 
                     // An Error result ends the burst. The remaining payloads are not sent and no
@@ -523,7 +523,7 @@ namespace smartCommander
                     packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
 
                     packet dummy_recv = null;
-                    Transmission_Errors exit_cond = transmitPacket(toSend, thalassaObj.TIME_OUT_MS, 64, ref dummy_recv, false);
+                    Transmission_Errors exit_cond = transmitPacket(toSend, thalassaObj.TIME_OUT_MS, thalassaObj.datatransmission_response, ref dummy_recv, false);
                     transmissionTimer.Stop();
 
                     // An Error result stops the burst without sending the remaining payloads.

@@ -100,7 +100,7 @@ namespace smartCommander
                     // transmitted.
                     packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
                     packet? received = null;
-                    var Rslt = this.transmitPacket(toSend, thebe1Obj.TIME_OUT_MS, (byte)64, ref received, false);
+                    var Rslt = this.transmitPacket(toSend, thebe1Obj.TIME_OUT_MS, thebe1Obj.datatransmission_response, ref received, false);
                     stopWatch.Stop();
                     // The first transmit error ends the burst, and the remaining payloads are not
                     // sent.

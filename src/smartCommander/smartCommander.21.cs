@@ -120,7 +120,7 @@ namespace smartCommander
                     packet receivedPacket = null;
                     // The wait uses the module's own timeout, and invalid-packet messages are not
                     // printed for replies to data requests.
-                    Transmission_Errors transmission_Error = this.transmitPacket(toSend, this.themisto1Obj.TIME_OUT_MS, 64, ref receivedPacket, false);
+                    Transmission_Errors transmission_Error = this.transmitPacket(toSend, this.themisto1Obj.TIME_OUT_MS, themisto1Obj.datatransmission_response, ref receivedPacket, false);
                     timer.Stop();
                     // An error stops the rest of the series; the packets already sent stay in the
                     // log.

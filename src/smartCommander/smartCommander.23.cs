@@ -504,7 +504,7 @@ namespace smartCommander
                                     toSend = proteus2Obj.getCmdDataReq(	payload, payloadlen);
                                     // Here any result other than OK is reported, while most
                                     // of the other module cases report only a timeout.
-                                    if (transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, 196, ref received, false) != Transmission_Errors.OK)
+                                    if (transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref received, false) != Transmission_Errors.OK)
                                     {
                                         outputMessage("Error echoing data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                     }
@@ -521,7 +521,7 @@ namespace smartCommander
                                 {
                                     payload2index(ref echo2_packetid, payload);                                    
                                     toSend = proteus3Obj.getCmdDataReq( payload, payloadlen);
-                                    if (Transmission_Errors.Timeout == transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, 196, ref received, false))
+                                    if (Transmission_Errors.Timeout == transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref received, false))
                                     {
                                         outputMessage("Error echoing data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                     }
@@ -538,7 +538,7 @@ namespace smartCommander
                                 {
                                     payload2index(ref echo2_packetid, payload);                                    
                                     toSend = proteus4Obj.getCmdDataReq(pktSeqNum_4, payload, payloadlen);
-                                    if (Transmission_Errors.Timeout == transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, 196, ref received, false))
+                                    if (Transmission_Errors.Timeout == transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref received, false))
                                     {
                                         outputMessage("Error echoing data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                     }
@@ -555,7 +555,7 @@ namespace smartCommander
                                 {
                                     payload2index(ref echo2_packetid, payload);
                                     toSend = proteuseObj.getCmdDataReq(payload, payloadlen);
-                                    if (Transmission_Errors.Timeout == transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, 196, ref received, false))
+                                    if (Transmission_Errors.Timeout == transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref received, false))
                                     {
                                         outputMessage("Error echoing data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                     }
@@ -586,7 +586,7 @@ namespace smartCommander
                                     {
                                         toSend = thyone1Obj.getCmdBroadcastData(payload, payloadlen);                                        
                                     }
-                                    if (Transmission_Errors.Timeout == transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, 196, ref received, false))
+                                    if (Transmission_Errors.Timeout == transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref received, false))
                                     {
                                         outputMessage("Error echoing data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                     }

@@ -390,7 +390,7 @@ namespace smartCommander
 
                     // A timeout on the initial send is only reported. The loop still starts, and
                     // the ping timeout below then sends the next packet.
-                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                     {
                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                     }
@@ -398,7 +398,7 @@ namespace smartCommander
 
                 case WirelessModules.Proteus_e:
                     data_packet = proteuseObj.getCmdDataReq(payload, (UInt16)payload.Length);
-                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                     {
                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                     }
@@ -406,7 +406,7 @@ namespace smartCommander
 
                 case WirelessModules.Proteus_3:
                     data_packet = proteus3Obj.getCmdDataReq(payload, (UInt16)payload.Length);
-                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                     {
                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                     }
@@ -414,7 +414,7 @@ namespace smartCommander
 
                 case WirelessModules.Proteus_4:
                     data_packet = proteus4Obj.getCmdDataReq(0, payload, (UInt16)payload.Length);
-                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                     {
                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                     }
@@ -422,7 +422,7 @@ namespace smartCommander
 
                 case WirelessModules.Proteus_2:
                     data_packet = proteus2Obj.getCmdDataReq(payload, (UInt16)payload.Length);
-                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                     {
                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                     }
@@ -494,7 +494,7 @@ namespace smartCommander
                                 data_packet = thyone1Obj.getCmdBroadcastData(payload, (UInt16)payload.Length);
                             }
 
-                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                             {
                                 outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                             }
@@ -502,7 +502,7 @@ namespace smartCommander
 
                         case WirelessModules.Proteus_e:
                             data_packet = proteuseObj.getCmdDataReq(payload, (UInt16)payload.Length);
-                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                             {
                                 outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                             }
@@ -510,7 +510,7 @@ namespace smartCommander
 
                         case WirelessModules.Proteus_3:
                             data_packet = proteus3Obj.getCmdDataReq(payload, (UInt16)payload.Length);
-                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                             {
                                 outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                             }
@@ -518,7 +518,7 @@ namespace smartCommander
 
                         case WirelessModules.Proteus_4:
                             data_packet = proteus4Obj.getCmdDataReq(0, payload, (UInt16)payload.Length);
-                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                             {
                                 outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                             }
@@ -526,7 +526,7 @@ namespace smartCommander
 
                         case WirelessModules.Proteus_2:
                             data_packet = proteus2Obj.getCmdDataReq(payload, (UInt16)payload.Length);
-                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                            if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                             {
                                 outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                             }
@@ -729,7 +729,7 @@ namespace smartCommander
                                         data_packet = thyone1Obj.getCmdBroadcastData(payload, (UInt16)payload.Length);
                                     }
 
-                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                                     {
                                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                                     }
@@ -737,7 +737,7 @@ namespace smartCommander
 
                                 case WirelessModules.Proteus_e:
                                     data_packet = proteuseObj.getCmdDataReq(payload, (UInt16)payload.Length);
-                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                                     {
                                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                                     }
@@ -745,7 +745,7 @@ namespace smartCommander
 
                                 case WirelessModules.Proteus_3:
                                     data_packet = proteus3Obj.getCmdDataReq(payload, (UInt16)payload.Length);
-                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                                     {
                                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                                     }
@@ -753,7 +753,7 @@ namespace smartCommander
 
                                 case WirelessModules.Proteus_4:
                                     data_packet = proteus4Obj.getCmdDataReq(0, payload, (UInt16)payload.Length);
-                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                                     {
                                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                                     }
@@ -761,7 +761,7 @@ namespace smartCommander
 
                                 case WirelessModules.Proteus_2:
                                     data_packet = proteus2Obj.getCmdDataReq(payload, (UInt16)payload.Length);
-                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, (Byte)0xC4, ref response_packet, false))
+                                    if (Transmission_Errors.Timeout == transmitPacket(data_packet, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref response_packet, false))
                                     {
                                         outputMessage("Error sending initial data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                                     }

@@ -459,7 +459,7 @@ namespace smartCommander
                     packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
 
                     packet? rcvd = null;
-                    Transmission_Errors status = transmitPacket(toSend, thebe2Obj.TIME_OUT_MS, 64, ref rcvd, false);
+                    Transmission_Errors status = transmitPacket(toSend, thebe2Obj.TIME_OUT_MS, thebe2Obj.datatransmission_response, ref rcvd, false);
                 
                     pktTransmissionTimer.Stop();
                 

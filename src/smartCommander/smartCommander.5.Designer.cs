@@ -277,7 +277,7 @@ namespace smartCommander
                     packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
                     packet received = null;
 
-                    var transmission_ret = transmitPacket(toSend, titaniaObj.TIME_OUT_MS, (byte)64, ref received, false);
+                    var transmission_ret = transmitPacket(toSend, titaniaObj.TIME_OUT_MS, titaniaObj.datatransmission_response, ref received, false);
                     stw.Stop();
 
                     if (Transmission_Errors.Error == transmission_ret) //transmission error

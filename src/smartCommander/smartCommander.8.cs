@@ -348,7 +348,7 @@ namespace smartCommander
                     // This overload takes an extra byte argument and a false flag that the other
                     // handlers do not pass. Its result is checked below so a failing batch can
                     // stop early.
-                    Transmission_Errors transmissionError = transmitPacket(toSend, proteus4Obj.TIME_OUT_MS, (byte)196, ref resp, false);
+                    Transmission_Errors transmissionError = transmitPacket(toSend, proteus4Obj.TIME_OUT_MS, proteus4Obj.datatransmission_response, ref resp, false);
 
                     stopwatch.Stop();
 

@@ -785,13 +785,12 @@ namespace smartCommander
                     // are expected to be the same size. The range check above only tests the first
                     // one; a shorter later payload would still be sent with the first length.
                     toSend = proteuseObj.getCmdDataReq(payload[pktNum - 1], (ushort)payload[0].Length);
-                    // Passed to transmitPacket as the code that ends waiting for this packet's
-                    // response, so each send waits for that reply or the timeout before the next
-                    // one starts.
-                    const byte stopPktReceiving = 0xC4;
                     packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
                     packet? response = null;
-                    Transmission_Errors packetSentSuccessfully = transmitPacket(toSend, proteuseObj.TIME_OUT_MS, stopPktReceiving, ref response, false);
+                    // The module's data transmission response ends the wait for this packet's
+                    // response, so each send waits for that reply or the timeout before the next
+                    // one starts.
+                    Transmission_Errors packetSentSuccessfully = transmitPacket(toSend, proteuseObj.TIME_OUT_MS, proteuseObj.datatransmission_response, ref response, false);
                     stopWatch.Stop();
 
                     // The first failed send stops the whole batch. Packets after it are not sent.

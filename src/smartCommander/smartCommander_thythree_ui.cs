@@ -310,7 +310,7 @@ namespace smartCommander
                     // Runs on a worker thread, so the burst does not block the form while it
                     // sleeps between packets. The trailing false and the byte argument select a
                     // different transmitPacket overload from the single-shot buttons.
-                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, (byte)196, ref response, false);
+                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, thyone1Obj.datatransmission_response, ref response, false);
                     sw.Stop();
 
                     // An Error result ends the whole burst; the packets not yet sent are dropped,
@@ -373,7 +373,7 @@ namespace smartCommander
 
                     packetstoprint.Enqueue(new(toSend, MessageType.sent, DateTime.Now));
                     packet? response = null;
-                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, (byte)196, ref response, false);
+                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, thyone1Obj.datatransmission_response, ref response, false);
                     sw.Stop();
 
                     if (Transmission_Errors.Error == result)
@@ -440,7 +440,7 @@ namespace smartCommander
 
                     packetstoprint.Enqueue(new(toSend, MessageType.sent, DateTime.Now));
                     packet? response = null;
-                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, (byte)196, ref response, false);
+                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, thyone1Obj.datatransmission_response, ref response, false);
                     sw.Stop();
 
                     if (Transmission_Errors.Error == result)
@@ -497,7 +497,7 @@ namespace smartCommander
 
                     packetstoprint.Enqueue(new(toSend, MessageType.sent, DateTime.Now));
                     packet? response = null;
-                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, (byte)196, ref response, false);
+                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, thyone1Obj.datatransmission_response, ref response, false);
                     sw.Stop();
 
                     if (Transmission_Errors.Error == result)
@@ -565,7 +565,7 @@ namespace smartCommander
 
                     packetstoprint.Enqueue(new(toSend, MessageType.sent, DateTime.Now));
                     packet? response = null;
-                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, (byte)196, ref response, false);
+                    Transmission_Errors result = transmitPacket(toSend, thyone1Obj.TIME_OUT_MS, thyone1Obj.datatransmission_response, ref response, false);
                     sw.Stop();
 
                     if (Transmission_Errors.Error == result)
