@@ -126,10 +126,10 @@ namespace moduleforms {
 			}
 			// The mode byte comes from the wmBusTxModes_index table at the selected position, not
 			// from the position itself.
-			byte wmBusModeIndex = _metisEobj.wmBusTxModes_index[comboBoxwMBusMode.SelectedIndex];
+			byte wmBusMode = _metisEobj.wmBusTxModes_index[comboBoxwMBusMode.SelectedIndex];
 			// The frame format sent is one more than the list position, so the first entry is sent
 			// as 1.
-			byte wmBusFrameFormatIndex = (byte)(comboBoxwMBusFrameFormat.SelectedIndex + 1);
+			byte frameFormat = (byte)(comboBoxwMBusFrameFormat.SelectedIndex + 1);
 			// Both selections are read before this point, on the UI thread, because WinForms
 			// controls must not be read from the worker. The send loop runs on the worker so the
 			// form stays responsive during up to 1000 sends.
@@ -140,7 +140,7 @@ namespace moduleforms {
 				// the trailing sleep.
 				for (int i = 1; i <= payload.Count(); i++) {
 					stopWatch.Restart();
-					toSend = _metisEobj.getCmdDatExReq(payload[i - 1], wmBusModeIndex, wmBusFrameFormatIndex);
+					toSend = _metisEobj.getCmdDatExReq(payload[i - 1], wmBusMode, frameFormat);
 					mainForm.packetstoprint.Enqueue(new Tuple<packet, smartCommander.smartCommander.MessageType, DateTime>(toSend, smartCommander.smartCommander.MessageType.sent, DateTime.Now));
 					packet respPkt = null;
 					var tret = mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, _metisEobj.datatransmission_response, ref respPkt, false);

@@ -178,26 +178,26 @@ namespace smartCommander
 
 
                    //variable for 2nd response (if any)
-                   packet secretPacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
+                   packet responsePacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
 
                    //transmit the command
-                   transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref secretPacket, false);
+                   transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
 
                    //flush any received messages
                    FlushMouseMessages();
 
                    //check if received message is prompt ">"
-                   if (">" == secretPacket.getString().Replace("\r", "").Replace("\n", ""))
+                   if (">" == responsePacket.getString().Replace("\r", "").Replace("\n", ""))
                    {
                        //set packet to null
-                       secretPacket = null;
+                       responsePacket = null;
 
                        //================Now proceed with data transmission================
                        //enqueue the packet to the queue to be posted to mouse message
                        packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(new packet(packet.Cmd_Format_t.Transparent, (UInt16)Payload[0].Length, Payload[i - 1], "Transparent data"), MessageType.sent, DateTime.Now));
 
                        //transmit the command
-                       transmitPacket(Payload[i - 1], 5000, null, ref secretPacket, false);
+                       transmitPacket(Payload[i - 1], 5000, null, ref responsePacket, false);
                        //================Now proceed with data transmission================
                    }
 
@@ -307,10 +307,10 @@ namespace smartCommander
 
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //wait a moment
             Thread.Sleep(10);
@@ -322,7 +322,7 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //transmit command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
 
             //flush any received messages
@@ -347,10 +347,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -406,10 +406,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -463,10 +463,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -490,10 +490,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -517,10 +517,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -658,26 +658,26 @@ namespace smartCommander
 
 
                     //variable for 2nd response (if any)
-                    packet secretPacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
+                    packet responsePacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
 
                     //transmit the command
-                    transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref secretPacket, false);
+                    transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
 
                     //flush any received messages
                     FlushMouseMessages();
 
                     //check if received message is prompt ">"
-                    if (">" == secretPacket.getString().Replace("\r", "").Replace("\n", ""))
+                    if (">" == responsePacket.getString().Replace("\r", "").Replace("\n", ""))
                     {
                         //set packet to null
-                        secretPacket = null;
+                        responsePacket = null;
 
                         //================Now proceed with data transmission================
                         //enqueue the packet to the queue to be posted to mouse message
                         packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(new packet(packet.Cmd_Format_t.Transparent, (UInt16)Payload[0].Length, Payload[i - 1], "Transparent data"), MessageType.sent, DateTime.Now));
 
                         //transmit the command
-                        transmitPacket(Payload[i - 1], 5000, null, ref secretPacket, false);
+                        transmitPacket(Payload[i - 1], 5000, null, ref responsePacket, false);
                         //================Now proceed with data transmission================
                     }
 
@@ -825,26 +825,26 @@ namespace smartCommander
 
 
                     //variable for 2nd response (if any)
-                    packet secretPacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
+                    packet responsePacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
 
                     //transmit the command
-                    transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref secretPacket, false);
+                    transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
 
                     //flush any received messages
                     FlushMouseMessages();
 
                     //check if received message is prompt ">"
-                    if (">" == secretPacket.getString().Replace("\r", "").Replace("\n", ""))
+                    if (">" == responsePacket.getString().Replace("\r", "").Replace("\n", ""))
                     {
                         //set packet to null
-                        secretPacket = null;
+                        responsePacket = null;
 
                         //================Now proceed with data transmission================
                         //enqueue the packet to the queue to be posted to mouse message
                         packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(new packet(packet.Cmd_Format_t.Transparent, (UInt16)Payload[0].Length, Payload[i - 1], "Transparent data"), MessageType.sent, DateTime.Now));
 
                         //transmit the command
-                        transmitPacket(Payload[i - 1], 5000, null, ref secretPacket, false);
+                        transmitPacket(Payload[i - 1], 5000, null, ref responsePacket, false);
                         //================Now proceed with data transmission================
                     }
 
@@ -1022,26 +1022,26 @@ namespace smartCommander
 
 
                     //variable for 2nd response (if any)
-                    packet secretPacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
+                    packet responsePacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
 
                     //transmit the command
-                    transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref secretPacket, false);
+                    transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
 
                     //flush any received messages
                     FlushMouseMessages();
 
                     //check if received message is prompt ">"
-                    if (">" == secretPacket.getString().Replace("\r", "").Replace("\n", ""))
+                    if (">" == responsePacket.getString().Replace("\r", "").Replace("\n", ""))
                     {
                         //set packet to null
-                        secretPacket = null;
+                        responsePacket = null;
 
                         //================Now proceed with data transmission================
                         //enqueue the packet to the queue to be posted to mouse message
                         packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(new packet(packet.Cmd_Format_t.Transparent, (UInt16)Payload[0].Length, Payload[i - 1], "Transparent data"), MessageType.sent, DateTime.Now));
 
                         //transmit the command
-                        transmitPacket(Payload[i - 1], 5000, null, ref secretPacket, false);
+                        transmitPacket(Payload[i - 1], 5000, null, ref responsePacket, false);
                         //================Now proceed with data transmission================
                     }
 
@@ -1083,10 +1083,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1136,10 +1136,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1176,10 +1176,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1215,10 +1215,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1254,10 +1254,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1294,10 +1294,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1320,10 +1320,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1368,10 +1368,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1394,10 +1394,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1420,10 +1420,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();
@@ -1447,10 +1447,10 @@ namespace smartCommander
             packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(outputPacket, MessageType.sent, DateTime.Now));
 
             //variable for 2nd response (if any)
-            packet secretPacket = null;
+            packet responsePacket = null;
 
             //transmit the command
-            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref secretPacket);
+            transmitPacket(outputPacket, stephano1Obj.TIME_OUT_MS, ref responsePacket);
 
             //flush any received messages
             FlushMouseMessages();

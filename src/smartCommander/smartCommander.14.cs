@@ -298,11 +298,11 @@ namespace smartCommander
                 return;
             }
 
-            packet CmdFS_CmdFS_GetFileSize = stephano1Obj.getCmdFS_Read(textBoxStephano1DownloadFSFilename.Text, fileOffset, fileLength);
-            packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(CmdFS_CmdFS_GetFileSize, MessageType.sent, DateTime.Now));
+            packet CmdFS_Read = stephano1Obj.getCmdFS_Read(textBoxStephano1DownloadFSFilename.Text, fileOffset, fileLength);
+            packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(CmdFS_Read, MessageType.sent, DateTime.Now));
             packet? responsereceived = null;
 
-            transmitPacket(CmdFS_CmdFS_GetFileSize, stephano1Obj.TIME_OUT_MS, ref responsereceived);
+            transmitPacket(CmdFS_Read, stephano1Obj.TIME_OUT_MS, ref responsereceived);
 
             FlushMouseMessages();
         }

@@ -362,7 +362,7 @@ namespace smartCommander {
                         );
 
                     packet rcvdPacket = null;
-                    Transmission_Errors timeoutFlag = transmitPacket(
+                    Transmission_Errors result = transmitPacket(
                         packetToSend,
                         telesto3Obj.TIME_OUT_MS,
                         ref rcvdPacket);
@@ -370,7 +370,7 @@ namespace smartCommander {
 
                     // Stops the whole run on the first transmission error, so no later packet is
                     // sent after a failed one.
-                    if (Transmission_Errors.Error == timeoutFlag) {
+                    if (Transmission_Errors.Error == result) {
                         break;
                     }
                     if (DataPktContent.Count() != i) {
@@ -499,7 +499,7 @@ namespace smartCommander {
                         );
 
                     packet rcvdPacket = null;
-                    Transmission_Errors timeoutFlag = transmitPacket(
+                    Transmission_Errors result = transmitPacket(
                         packetToSend,
                         telesto3Obj.TIME_OUT_MS,
                         telesto3Obj.datatransmission_response,
@@ -509,7 +509,7 @@ namespace smartCommander {
 
 
                     // A transmission error ends the run, and the remaining entries are not sent.
-                    if (Transmission_Errors.Error == timeoutFlag) {
+                    if (Transmission_Errors.Error == result) {
                         break;
                     }
                     if (DataPktContent.Count() != i) {
@@ -790,7 +790,7 @@ namespace smartCommander {
                         );
 
                     packet rcvdPacket = null;
-                    Transmission_Errors timeoutFlag = transmitPacket(
+                    Transmission_Errors result = transmitPacket(
                         packetToSend,
                         thadeusObj.TIME_OUT_MS,
                         ref rcvdPacket);
@@ -799,7 +799,7 @@ namespace smartCommander {
 
                     // Stops sending the remaining packets as soon as one transmission reports an
                     // error.
-                    if (Transmission_Errors.Error == timeoutFlag) {
+                    if (Transmission_Errors.Error == result) {
                         break;
                     }
                     if (DataPktContent.Count() != i) {

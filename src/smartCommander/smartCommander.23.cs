@@ -492,9 +492,9 @@ namespace smartCommander
                         {
                             case WirelessModules.Proteus_2:
                                 byte[] src_addr_2 = new byte[6];
-                                byte pktSeqNum_2 = 0;
+                                byte rssi_2 = 0;
                                 
-                                if (!proteus2Obj.getCmdDataInd(dataindication.message[i].pkt, ref src_addr_2, ref pktSeqNum_2, ref payload, ref payloadlen))
+                                if (!proteus2Obj.getCmdDataInd(dataindication.message[i].pkt, ref src_addr_2, ref rssi_2, ref payload, ref payloadlen))
                                 {
                                     outputMessage("Error interpreting echo data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                 }
@@ -512,8 +512,8 @@ namespace smartCommander
                                 break;
                             case WirelessModules.Proteus_3:
                                 byte[] src_addr_3 = new byte[6];
-                                byte pktSeqNum_3 = 0;
-                                if (!proteus3Obj.getCmdDataInd(dataindication.message[i].pkt, ref src_addr_3, ref pktSeqNum_3, ref payload, ref payloadlen))
+                                byte rssi_3 = 0;
+                                if (!proteus3Obj.getCmdDataInd(dataindication.message[i].pkt, ref src_addr_3, ref rssi_3, ref payload, ref payloadlen))
                                 {
                                     outputMessage("Error interpreting echo data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                 }
@@ -529,15 +529,15 @@ namespace smartCommander
                                 break;
                             case WirelessModules.Proteus_4:
                                 byte rssi_4 = 0;
-                                byte pktSeqNum_4 = 0;
-                                if (!proteus4Obj.getCmdDataInd(dataindication.message[i].pkt, ref pktSeqNum_4, ref rssi_4, ref payload, ref payloadlen))
+                                byte connId_4 = 0;
+                                if (!proteus4Obj.getCmdDataInd(dataindication.message[i].pkt, ref connId_4, ref rssi_4, ref payload, ref payloadlen))
                                 {
                                     outputMessage("Error interpreting echo data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                 }
                                 else
                                 {
                                     payload2index(ref echo2_packetid, payload);                                    
-                                    toSend = proteus4Obj.getCmdDataReq(pktSeqNum_4, payload, payloadlen);
+                                    toSend = proteus4Obj.getCmdDataReq(connId_4, payload, payloadlen);
                                     if (Transmission_Errors.Timeout == transmitPacket(toSend, activeModule_interface.TIME_OUT_MS, activeModule_interface.datatransmission_response, ref received, false))
                                     {
                                         outputMessage("Error echoing data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
@@ -546,8 +546,8 @@ namespace smartCommander
                                 break;
                             case WirelessModules.Proteus_e:
                                 byte[] src_addr_e = new byte[6];
-                                byte pktSeqNum_e = 0;
-                                if (!proteuseObj.getCmdDataInd(dataindication.message[i].pkt, ref src_addr_e, ref pktSeqNum_e, ref payload, ref payloadlen))
+                                byte rssi_e = 0;
+                                if (!proteuseObj.getCmdDataInd(dataindication.message[i].pkt, ref src_addr_e, ref rssi_e, ref payload, ref payloadlen))
                                 {
                                     outputMessage("Error interpreting echo data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                 }
@@ -562,9 +562,9 @@ namespace smartCommander
                                 }
                                 break;
                             case WirelessModules.Thyone_1:
-                                byte[] networkID_thy = new byte[4];
+                                byte[] srcAddr_thy = new byte[4];
                                 byte rssi_thy = 0;
-                                if (!thyone1Obj.getCmdDataInd(dataindication.message[i].pkt, ref networkID_thy, ref rssi_thy, ref payload, ref payloadlen))
+                                if (!thyone1Obj.getCmdDataInd(dataindication.message[i].pkt, ref srcAddr_thy, ref rssi_thy, ref payload, ref payloadlen))
                                 {
                                     outputMessage("Error interpreting echo data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                 }
@@ -598,13 +598,13 @@ namespace smartCommander
                                 packetstoprint_quiet = false;
                                 return;
                             case WirelessModules.Tarvos_3:
-                                ushort field3_ti_3 = 0;
-                                byte rssi_ti_3 = 0;
-                                byte packSeqNum_3 = 0;
+                                ushort srcAddr_tar3 = 0;
+                                byte srcNetId_tar3 = 0;
+                                byte rssi_tar3 = 0;
 
                                 // The address mode from the settings field controls how the
                                 // indication is decoded for this module.
-                                if (!tarvos3Obj.getCmdDataInd(dataindication.message[i].pkt, addr_mode, ref field3_ti_3, ref rssi_ti_3, ref packSeqNum_3, ref payload, ref payloadlen))
+                                if (!tarvos3Obj.getCmdDataInd(dataindication.message[i].pkt, addr_mode, ref srcAddr_tar3, ref srcNetId_tar3, ref rssi_tar3, ref payload, ref payloadlen))
                                 {
                                     outputMessage("Error interpreting echo data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                 }
@@ -625,11 +625,11 @@ namespace smartCommander
                                 packetstoprint_quiet = false;
                                 return;
                             case WirelessModules.Titania:
-                                byte flags_ti = 0;
+                                byte srcAddr_ti = 0;
+                                byte srcNetId_ti = 0;
                                 byte rssi_ti = 0;
-                                byte pktSeqNum_ti = 0;
 
-                                if (!titaniaObj.getCmdDataInd(dataindication.message[i].pkt, addr_mode, ref flags_ti, ref rssi_ti, ref pktSeqNum_ti, ref payload, ref payloadlen))
+                                if (!titaniaObj.getCmdDataInd(dataindication.message[i].pkt, addr_mode, ref srcAddr_ti, ref srcNetId_ti, ref rssi_ti, ref payload, ref payloadlen))
                                 {
                                     outputMessage("Error interpreting echo data packet", GlobalData.GlobalVar.MESSAGE_COLOR_ERROR);
                                 }

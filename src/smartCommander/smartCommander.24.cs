@@ -292,9 +292,8 @@ namespace smartCommander
             UInt16 len_received = 0;
 
             packet data_packet = null;
-            int origintaor_address;
-            // Despite its name, this variable holds the ping packet size in bytes.
-            if (!Int32.TryParse(textBox_test_ping_packetsize.Text, out origintaor_address))
+            int packetsize;
+            if (!Int32.TryParse(textBox_test_ping_packetsize.Text, out packetsize))
             {
                 outputMessage("Invalid value for packet size", GlobalVar.MESSAGE_COLOR_ERROR);
                 packetstoprint_quiet = false;
@@ -302,7 +301,7 @@ namespace smartCommander
             }
             // Sizes of 4 or less are rejected before the packet number is written into the
             // payload.
-            if (origintaor_address <= 4)
+            if (packetsize <= 4)
             {
                 outputMessage("Packet size must be greater than 4", GlobalVar.MESSAGE_COLOR_ERROR);
                 packetstoprint_quiet = false;
@@ -330,14 +329,14 @@ namespace smartCommander
 
             // The send buffer has exactly the requested size. The receive buffer has the module
             // maximum so that any echo fits.
-            payload = new Byte[origintaor_address];
+            payload = new Byte[packetsize];
             payload_received = new Byte[activeModule_interface.MAX_PAYLOAD_LENGTH];
 
             packet response_packet = null;
-            int current_dataindicationIndex = -1;
+            int addr_mode = -1;
 
             // Every early return resets the quiet flag, so later output is not suppressed.
-            if(origintaor_address > activeModule_interface.MAX_PAYLOAD_LENGTH)
+            if(packetsize > activeModule_interface.MAX_PAYLOAD_LENGTH)
             {
                 outputMessage("Packet size must be smaller than " + activeModule_interface.MAX_PAYLOAD_LENGTH, GlobalVar.MESSAGE_COLOR_ERROR);
                 packetstoprint_quiet = false;
@@ -346,13 +345,13 @@ namespace smartCommander
 
             String reportstring = String.Empty;
             // Fills in the target address or multicast group, the unicast/multicast mode, and the
-            // indication index that some modules need for decoding. A false result ends the test
+            // address mode that some modules need for decoding. A false result ends the test
             // with the report shown as an error.
             if (test_ping_echo_check_module_specific_settings(ref targetaddr,
                                                                ref mcgrp,
                                                                out isUnicast,
                                                                out isMulticast,
-                                                               out current_dataindicationIndex,
+                                                               out addr_mode,
                                                                ref reportstring))
             {
                 outputMessage(reportstring, GlobalVar.MESSAGE_COLOR_NORMAL);
@@ -612,9 +611,9 @@ namespace smartCommander
                                     break;
 
                                 case WirelessModules.Proteus_4:
-                                    Byte sourceaddress_p4 = 0;
+                                    Byte connId_p4 = 0;
                                     Byte _rssi_p4 = 0;
-                                    if (proteus4Obj.getCmdDataInd(dataindication.message[i].pkt, ref sourceaddress_p4, ref _rssi_p4, ref payload_received, ref len_received) == false)
+                                    if (proteus4Obj.getCmdDataInd(dataindication.message[i].pkt, ref connId_p4, ref _rssi_p4, ref payload_received, ref len_received) == false)
                                     {
                                         outputMessage("Error interpreting echoed data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                                         continue;
@@ -633,11 +632,11 @@ namespace smartCommander
 
                                 case WirelessModules.Tarvos_3:
                                     UInt16 sourceaddress_t3 = 0;
-                                    Byte _rssi_t3 = 0;
-                                    Byte _snr_t3 = 0;
-                                    // Tarvos_3 and Titania decode using the indication index
+                                    Byte srcNetId_t3 = 0;
+                                    Byte rssi_t3 = 0;
+                                    // Tarvos_3 and Titania decode using the address mode
                                     // returned by the settings check.
-                                    if (tarvos3Obj.getCmdDataInd(dataindication.message[i].pkt, current_dataindicationIndex, ref sourceaddress_t3, ref _rssi_t3, ref _snr_t3, ref payload_received, ref len_received) == false)
+                                    if (tarvos3Obj.getCmdDataInd(dataindication.message[i].pkt, addr_mode, ref sourceaddress_t3, ref srcNetId_t3, ref rssi_t3, ref payload_received, ref len_received) == false)
                                     {
                                         outputMessage("Error interpreting echoed data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                                         continue;
@@ -646,9 +645,9 @@ namespace smartCommander
 
                                 case WirelessModules.Titania:
                                     Byte sourceaddress = 0;
-                                    Byte b_rssi = 0;
-                                    Byte snr = 0;
-                                    if (titaniaObj.getCmdDataInd(dataindication.message[i].pkt, current_dataindicationIndex, ref sourceaddress, ref b_rssi, ref snr, ref payload_received, ref len_received) == false)
+                                    Byte srcNetId_ti = 0;
+                                    Byte rssi_ti = 0;
+                                    if (titaniaObj.getCmdDataInd(dataindication.message[i].pkt, addr_mode, ref sourceaddress, ref srcNetId_ti, ref rssi_ti, ref payload_received, ref len_received) == false)
                                     {
                                         outputMessage("Error interpreting echoed data packet", GlobalVar.MESSAGE_COLOR_ERROR);
                                         continue;

@@ -210,21 +210,21 @@ namespace smartCommander
 
         private void buttonTar3USGet_Click(object sender, EventArgs e)
         {
-            packet? response = null;
+            packet? toSend = null;
 
             if (Enum.TryParse(cbTar3UserSettings.SelectedItem?.ToString(), out tarvos_3.usersettings settingsIndex))
             {
-                response = tarvos3Obj.getUserSetting(settingsIndex);
-                packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(response, MessageType.sent, DateTime.Now));
-                packet? response2 = null;
-                transmitPacket(response, tarvos3Obj.TIME_OUT_MS, ref response2);
+                toSend = tarvos3Obj.getUserSetting(settingsIndex);
+                packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
+                packet? received = null;
+                transmitPacket(toSend, tarvos3Obj.TIME_OUT_MS, ref received);
             }
             FlushMouseMessages();
         }
 
         private void buttonTar3USSet_Click(object sender, EventArgs e)
         {
-            packet? response = null;
+            packet? toSend = null;
 
             if (Enum.TryParse(cbTar3UserSettings.SelectedItem?.ToString(), out tarvos_3.usersettings settingsIndex))
             {
@@ -232,16 +232,16 @@ namespace smartCommander
                 {
                     case tarvos_3.usersettings.UART_Baudrate:
                         byte[] bytes = BitConverter.GetBytes(tarvos3Obj.baudRates[cbTar3USparam.SelectedIndex]);
-                        response = tarvos3Obj.getUSsetBaudRate(bytes);
+                        toSend = tarvos3Obj.getUSsetBaudRate(bytes);
                         break;
                     case tarvos_3.usersettings.UART_Timeout:
-                        byte TimeoutHexVal = 0;
-                        if ((!byte.TryParse(tbTar3USparam.Text, out TimeoutHexVal)) || TimeoutHexVal < 5)
+                        byte uartTimeout = 0;
+                        if ((!byte.TryParse(tbTar3USparam.Text, out uartTimeout)) || uartTimeout < 5)
                         {
                             outputMessage("Enter valid UART timeout (5-255)", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetUartTimeout(TimeoutHexVal);
+                        toSend = tarvos3Obj.getUSsetUartTimeout(uartTimeout);
                         break;
                     case tarvos_3.usersettings.UART_ETX_Character0:
                         if (!ascii_hex.OnlyHexInString(tbTar3USparam.Text))
@@ -255,7 +255,7 @@ namespace smartCommander
                             return;
                         }
                         byte[] tempByte = ascii_hex.Hex2Hex(tbTar3USparam.Text);
-                        response = tarvos3Obj.getUSsetUartEtxCharacter0(tempByte);
+                        toSend = tarvos3Obj.getUSsetUartEtxCharacter0(tempByte);
                         break;
                     case tarvos_3.usersettings.UART_ETX_Character1:
                         if (!ascii_hex.OnlyHexInString(tbTar3USparam.Text))
@@ -274,7 +274,7 @@ namespace smartCommander
                             outputMessage("Enter a valid 2 byte hex sequence", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetUartEtxCharacter1(tempByte1[0]);
+                        toSend = tarvos3Obj.getUSsetUartEtxCharacter1(tempByte1[0]);
                         break;
                     case tarvos_3.usersettings.RADIO_DefaultRfProfile:
                         byte rfProfile;
@@ -283,7 +283,7 @@ namespace smartCommander
                             outputMessage("Enter valid profile", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetRfProfile(rfProfile);
+                        toSend = tarvos3Obj.getUSsetRfProfile(rfProfile);
                         break;
                     case tarvos_3.usersettings.RADIO_DefaultRfTXPower:
                         byte txPower;
@@ -292,7 +292,7 @@ namespace smartCommander
                             outputMessage("Enter valid TX power", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetTxPower(txPower);
+                        toSend = tarvos3Obj.getUSsetTxPower(txPower);
                         break;
                     case tarvos_3.usersettings.RADIO_DefaultRfChannel:
                         byte channelVal;
@@ -301,7 +301,7 @@ namespace smartCommander
                             outputMessage("Enter valid channel", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetRfChannel(channelVal);
+                        toSend = tarvos3Obj.getUSsetRfChannel(channelVal);
                         break;
                     case tarvos_3.usersettings.MAC_DefaultAddressMode:
                         byte addressingModeVal;
@@ -310,7 +310,7 @@ namespace smartCommander
                             outputMessage("Enter valid mode", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetAddrMode(addressingModeVal);
+                        toSend = tarvos3Obj.getUSsetAddrMode(addressingModeVal);
                         break;
                     case tarvos_3.usersettings.MAC_NumRetrys:
                         byte numRetrys;
@@ -319,7 +319,7 @@ namespace smartCommander
                             outputMessage("Enter valid number of retries (0-255)", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetRetries(numRetrys);
+                        toSend = tarvos3Obj.getUSsetRetries(numRetrys);
                         break;
                     case tarvos_3.usersettings.MAC_DefaultDestNetID:
                         byte DestNetID;
@@ -328,7 +328,7 @@ namespace smartCommander
                             outputMessage("Enter valid destination network Address (0-255)", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetDestNetID(DestNetID);
+                        toSend = tarvos3Obj.getUSsetDestNetID(DestNetID);
                         break;
                     case tarvos_3.usersettings.MAC_DefaultDestAddr:
                         byte[] destAddr = new byte[2];
@@ -339,7 +339,7 @@ namespace smartCommander
                                 outputMessage("Enter valid destination address (0-255)", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                                 return;
                             }
-                            response = tarvos3Obj.getUSsetDestAddr(1, destAddr);
+                            toSend = tarvos3Obj.getUSsetDestAddr(1, destAddr);
                         }
                         else
                         {
@@ -351,7 +351,7 @@ namespace smartCommander
                             }
                             destAddr = BitConverter.GetBytes(tempInt);
                             Enumerable.Reverse(destAddr);
-                            response = tarvos3Obj.getUSsetDestAddr(2, destAddr);
+                            toSend = tarvos3Obj.getUSsetDestAddr(2, destAddr);
                         }
                         break;
                     case tarvos_3.usersettings.MAC_SourceNetID:
@@ -361,7 +361,7 @@ namespace smartCommander
                             outputMessage("Enter valid source network ID (0-255)", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetSrcNetID(SourceNetID);
+                        toSend = tarvos3Obj.getUSsetSrcNetID(SourceNetID);
                         break;
                     case tarvos_3.usersettings.OpMode:
                         byte opModeVal;
@@ -379,7 +379,7 @@ namespace smartCommander
                         {
                             outputMessage("Please note: After setting the radio module to transparent mode, it will not communicate with the Smart Commander anymore.", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                         }
-                        response = tarvos3Obj.getUSsetOpMode(opModeVal);
+                        toSend = tarvos3Obj.getUSsetOpMode(opModeVal);
                         break;
                     case tarvos_3.usersettings.OpModeFlags:
                         byte opModeFlagsVal;
@@ -388,7 +388,7 @@ namespace smartCommander
                             outputMessage("Enter valid value", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetOpModeFlags(opModeFlagsVal);
+                        toSend = tarvos3Obj.getUSsetOpModeFlags(opModeFlagsVal);
                         break;
                     case tarvos_3.usersettings.MAC_SourceAddr:
                         byte[] srcAddr = new byte[2];
@@ -399,7 +399,7 @@ namespace smartCommander
                                 outputMessage("Enter valid source address (0-255)", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                                 return;
                             }
-                            response = tarvos3Obj.getUSsetSrcAddr(1, srcAddr);
+                            toSend = tarvos3Obj.getUSsetSrcAddr(1, srcAddr);
                         }
                         else
                         {
@@ -411,7 +411,7 @@ namespace smartCommander
                             }
                             srcAddr = BitConverter.GetBytes(tempInt);
                             Enumerable.Reverse(srcAddr);
-                            response = tarvos3Obj.getUSsetSrcAddr(2, srcAddr);
+                            toSend = tarvos3Obj.getUSsetSrcAddr(2, srcAddr);
                         }
                         break;
                     case tarvos_3.usersettings.CfgFlags:
@@ -426,7 +426,7 @@ namespace smartCommander
                         {
                             CfgFlagsVal = BitConverter.GetBytes(valueAsUInt16);
                             Enumerable.Reverse(CfgFlagsVal);
-                            response = tarvos3Obj.getUSsetCfgFlags(CfgFlagsVal);
+                            toSend = tarvos3Obj.getUSsetCfgFlags(CfgFlagsVal);
                         }
                         else
                         {
@@ -445,7 +445,7 @@ namespace smartCommander
                         {
                             RpFlagsVal = BitConverter.GetBytes(valueAsUInt16);
                             Enumerable.Reverse(RpFlagsVal);
-                            response = tarvos3Obj.getUSsetRpFlags(RpFlagsVal);
+                            toSend = tarvos3Obj.getUSsetRpFlags(RpFlagsVal);
                         }
                         else
                         {
@@ -460,16 +460,16 @@ namespace smartCommander
                             outputMessage("Enter a valid repeater slot value (0-255)", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetRpSlots(numSlots);
+                        toSend = tarvos3Obj.getUSsetRpSlots(numSlots);
                         break;
                     case tarvos_3.usersettings.LBT_ObservationPeriod:
-                        byte ObObservationPeriods;
-                        if ((!byte.TryParse(tbTar3USparam.Text, out ObObservationPeriods)) || ObObservationPeriods > 15)
+                        byte observationPeriod;
+                        if ((!byte.TryParse(tbTar3USparam.Text, out observationPeriod)) || observationPeriod > 15)
                         {
                             outputMessage("Enter a valid LBT observation period value (0-15)", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetLBTObservationPeriod(ObObservationPeriods);
+                        toSend = tarvos3Obj.getUSsetLBTObservationPeriod(observationPeriod);
                         break;
                     case tarvos_3.usersettings.LBT_Threshold:
                         sbyte lbtThreshold;
@@ -478,14 +478,14 @@ namespace smartCommander
                             outputMessage("Enter a valid LBT threshold value (-100 - -45)", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        response = tarvos3Obj.getUSsetLBTThreshold((byte)lbtThreshold);
+                        toSend = tarvos3Obj.getUSsetLBTThreshold((byte)lbtThreshold);
 						break;
                     default:
                         return;
                 }
-                packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(response, MessageType.sent, DateTime.Now));
-                packet? response2 = null;
-                transmitPacket(response, this.tarvos3Obj.TIME_OUT_MS, ref response2);
+                packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
+                packet? received = null;
+                transmitPacket(toSend, this.tarvos3Obj.TIME_OUT_MS, ref received);
 				outputMessage("The module needs to be reset for the setting to take effect", GlobalData.GlobalVar.MESSAGE_COLOR_INFO);
             }
             FlushMouseMessages();
@@ -493,7 +493,7 @@ namespace smartCommander
 
         async void buttonTar3CmdDataReq_Click(object sender, EventArgs e)
         {
-            packet? response = null;
+            packet? toSend = null;
             int pktInterval = 0;
             List<Byte[]> payload= new List<byte[]>();
 
@@ -526,10 +526,10 @@ namespace smartCommander
                 for (int i = 1; i <= payload.Count(); i++)
                 {
                     stopWatch.Restart();
-                    response = tarvos3Obj.getCmdDataReq(payload[i-1], (ushort)payload[0].Length);
-                    packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(response, MessageType.sent, DateTime.Now));
-                    packet? response2 = null;
-                    Transmission_Errors tempErr = transmitPacket(response, this.tarvos3Obj.TIME_OUT_MS, ref response2);
+                    toSend = tarvos3Obj.getCmdDataReq(payload[i-1], (ushort)payload[0].Length);
+                    packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
+                    packet? received = null;
+                    Transmission_Errors tempErr = transmitPacket(toSend, this.tarvos3Obj.TIME_OUT_MS, ref received);
                     stopWatch.Stop();
                     if (Transmission_Errors.Error == tempErr)
                     {

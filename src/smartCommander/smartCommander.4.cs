@@ -614,8 +614,8 @@ namespace smartCommander
                 }
             }
 
-            byte uint8_t = proteus2Obj.btPhy[cbProt2PhyUpdateModes.SelectedIndex];
-            packet Packet = proteus2Obj.getCmdPhyUpdate(uint8_t);
+            byte phy = proteus2Obj.btPhy[cbProt2PhyUpdateModes.SelectedIndex];
+            packet Packet = proteus2Obj.getCmdPhyUpdate(phy);
             packetstoprint.Enqueue(new Tuple<packet, smartCommander.MessageType, DateTime>(Packet, MessageType.sent, DateTime.Now));
             packet Response = null;
             transmitPacket(Packet, proteus2Obj.TIME_OUT_MS, ref Response);

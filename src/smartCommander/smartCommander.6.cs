@@ -278,13 +278,13 @@ namespace smartCommander
                         pkt = proteus3Obj.getcmdSetUS(US_type, ETX);
                         break;
                     case proteus_3.usersettings.UART_TransparentETXCFG:
-                        byte transpeentETXCFG = 0;
-                        if (!byte.TryParse(tbProt3USparam.Text, out transpeentETXCFG))
+                        byte transparentETXCFG = 0;
+                        if (!byte.TryParse(tbProt3USparam.Text, out transparentETXCFG))
                         {
                             outputMessage("Enter a valid config parameter", MESSAGE_COLOR_WARNING);
                             return;
                         }
-                        pkt = proteus3Obj.getcmdSetUS(US_type, transpeentETXCFG);
+                        pkt = proteus3Obj.getcmdSetUS(US_type, transparentETXCFG);
                         break;
                     case proteus_3.usersettings.UART_TransparentTimeout:
                         byte transparentTimeout = 0;

@@ -790,11 +790,11 @@ namespace smartCommander
                     // The module's data transmission response ends the wait for this packet's
                     // response, so each send waits for that reply or the timeout before the next
                     // one starts.
-                    Transmission_Errors packetSentSuccessfully = transmitPacket(toSend, proteuseObj.TIME_OUT_MS, proteuseObj.datatransmission_response, ref response, false);
+                    Transmission_Errors transmissionResult = transmitPacket(toSend, proteuseObj.TIME_OUT_MS, proteuseObj.datatransmission_response, ref response, false);
                     stopWatch.Stop();
 
                     // The first failed send stops the whole batch. Packets after it are not sent.
-                    if (packetSentSuccessfully == Transmission_Errors.Error)
+                    if (transmissionResult == Transmission_Errors.Error)
                     {
                         break;
                     }

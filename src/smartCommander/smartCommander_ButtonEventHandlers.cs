@@ -588,10 +588,10 @@ namespace smartCommander
             byte disablecleansession = (byte)this.comboBoxStephano1MQTTDisablecleansession.SelectedIndex;
             string LWTtopic = this.textBoxStephano1MQTTLWTtopic.Text;
             string LWTmessage = this.textBoxStephano1MQTTLWTmessage.Text;
-            byte LWQQOS = (byte)this.comboBoxStephano1MQTTLWTQOS.SelectedIndex;
+            byte LWTQOS = (byte)this.comboBoxStephano1MQTTLWTQOS.SelectedIndex;
             byte LWTretain = (byte)this.comboBoxStephano1MQTTLWTRetain.SelectedIndex;
 
-            packet tx = stephano1Obj.getCmdMQTT_SetConnectCfg(LinkID, KPT, disablecleansession, LWTtopic, LWTmessage, LWQQOS, LWTretain);
+            packet tx = stephano1Obj.getCmdMQTT_SetConnectCfg(LinkID, KPT, disablecleansession, LWTtopic, LWTmessage, LWTQOS, LWTretain);
 
             this.packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(tx, MessageType.sent, DateTime.Now));
 

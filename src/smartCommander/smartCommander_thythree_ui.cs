@@ -42,22 +42,22 @@ namespace smartCommander
         {
             // Filled by Thy1GpCfgWrite for each selected pin; stays empty when no pin box is
             // checked, which stops the send below.
-            List<byte> gpio_enable = new();
-            Thy1GpCfgWrite(ref gpio_enable, 1, cbThy1GPIO1, cbThy1Gp1Func, cbThy1Gp1Val, tbThy1Gp1PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 2, cbThy1GPIO2, cbThy1Gp2Func, cbThy1Gp2Val, tbThy1Gp2PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 3, cbThy1GPIO3, cbThy1Gp3Func, cbThy1Gp3Val, tbThy1Gp3PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 4, cbThy1GPIO4, cbThy1Gp4Func, cbThy1Gp4Val, tbThy1Gp4PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 5, cbThy1GPIO5, cbThy1Gp5Func, cbThy1Gp5Val, tbThy1Gp5PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 6, cbThy1GPIO6, cbThy1Gp6Func, cbThy1Gp6Val, tbThy1Gp6PWMperiod);
+            List<byte> configBlocks = new();
+            Thy1GpCfgWrite(ref configBlocks, 1, cbThy1GPIO1, cbThy1Gp1Func, cbThy1Gp1Val, tbThy1Gp1PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 2, cbThy1GPIO2, cbThy1Gp2Func, cbThy1Gp2Val, tbThy1Gp2PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 3, cbThy1GPIO3, cbThy1Gp3Func, cbThy1Gp3Val, tbThy1Gp3PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 4, cbThy1GPIO4, cbThy1Gp4Func, cbThy1Gp4Val, tbThy1Gp4PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 5, cbThy1GPIO5, cbThy1Gp5Func, cbThy1Gp5Val, tbThy1Gp5PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 6, cbThy1GPIO6, cbThy1Gp6Func, cbThy1Gp6Val, tbThy1Gp6PWMperiod);
             // Nothing is sent when no pin is selected; a packet with an empty pin list is never
             // built.
-            if (gpio_enable.Any() == false)
+            if (configBlocks.Any() == false)
             {
                 outputMessage("No GPIO selected", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                 return;
             }
 
-            packet  txPacket = thyone1Obj.getLocGPIOCfgSet(gpio_enable.ToArray());
+            packet  txPacket = thyone1Obj.getLocGPIOCfgSet(configBlocks.ToArray());
             // Every sent packet is queued for the log before it goes out, so it is logged even
             // when the send fails.
             packetstoprint.Enqueue(new(txPacket, MessageType.sent, DateTime.Now));
@@ -107,7 +107,7 @@ namespace smartCommander
         private void buttonThy1GpRRd_Click(object sender, EventArgs e)
         {
             // Starts at zero; each selected pin adds to it through Thy1GpRd.
-            byte gpio_enable = 0;
+            byte blockLen = 0;
             List<byte> gpio_read_addr = new();
             byte[] destAddr = new byte[ManagementConstants.ADDR_LENGTH];
             if (utilities_csharp.general.ascii_hex.OnlyHexInString(tbThy1GpDestAddr.Text) == false
@@ -118,12 +118,12 @@ namespace smartCommander
             }
             destAddr = utilities_csharp.general.ascii_hex.Hex2Hex(tbThy1GpDestAddr.Text);
 
-            Thy1GpRd(ref gpio_read_addr, 1, cbThy1GPIO1, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 2, cbThy1GPIO2, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 3, cbThy1GPIO3, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 4, cbThy1GPIO4, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 5, cbThy1GPIO5, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 6, cbThy1GPIO6, ref gpio_enable);
+            Thy1GpRd(ref gpio_read_addr, 1, cbThy1GPIO1, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 2, cbThy1GPIO2, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 3, cbThy1GPIO3, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 4, cbThy1GPIO4, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 5, cbThy1GPIO5, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 6, cbThy1GPIO6, ref blockLen);
             if (gpio_read_addr.Any() == false)
             {
                 outputMessage("No GPIO selected", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
@@ -131,7 +131,7 @@ namespace smartCommander
             }
             // The enable byte built up by Thy1GpRd goes in front of the pin list, so the packet
             // carries the enable value first and then one entry per selected pin.
-            gpio_read_addr.Insert(0, gpio_enable);
+            gpio_read_addr.Insert(0, blockLen);
 
             packet txPacket = thyone1Obj.getGPIORemRead(destAddr, gpio_read_addr.ToArray());
             packetstoprint.Enqueue(new(txPacket, MessageType.sent, DateTime.Now));
@@ -143,21 +143,21 @@ namespace smartCommander
 
         private void buttonThy1GpLRd_Click(object sender, EventArgs e)
         {
-            byte gpio_enable = 0;
+            byte blockLen = 0;
             List<byte> gpio_read_addr = new();
-            Thy1GpRd(ref gpio_read_addr, 1, cbThy1GPIO1, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 2, cbThy1GPIO2, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 3, cbThy1GPIO3, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 4, cbThy1GPIO4, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 5, cbThy1GPIO5, ref gpio_enable);
-            Thy1GpRd(ref gpio_read_addr, 6, cbThy1GPIO6, ref gpio_enable);
+            Thy1GpRd(ref gpio_read_addr, 1, cbThy1GPIO1, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 2, cbThy1GPIO2, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 3, cbThy1GPIO3, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 4, cbThy1GPIO4, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 5, cbThy1GPIO5, ref blockLen);
+            Thy1GpRd(ref gpio_read_addr, 6, cbThy1GPIO6, ref blockLen);
             if (gpio_read_addr.Any() == false)
             {
                 outputMessage("No GPIO selected", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                 return;
             }
             // Same layout as the remote read: enable byte first, then the selected pins.
-            gpio_read_addr.Insert(0, gpio_enable);
+            gpio_read_addr.Insert(0, blockLen);
 
             packet txPacket = thyone1Obj.getGPIOLocRead(gpio_read_addr.ToArray());
             packetstoprint.Enqueue(new(txPacket, MessageType.sent, DateTime.Now));
@@ -204,7 +204,7 @@ namespace smartCommander
 
         private void buttonThy1GpRmCfgSet_Click(object sender, EventArgs e)
         {
-            List<byte> gpio_enable = new();
+            List<byte> configBlocks = new();
             byte[] destAddr = new byte[ManagementConstants.ADDR_LENGTH];
             if (utilities_csharp.general.ascii_hex.OnlyHexInString(tbThy1GpDestAddr.Text) == false
                 || tbThy1GpDestAddr.Text.Length != ManagementConstants.ADDR_LENGTH * 2)
@@ -214,20 +214,20 @@ namespace smartCommander
             }
             destAddr = utilities_csharp.general.ascii_hex.Hex2Hex(tbThy1GpDestAddr.Text);
 
-            Thy1GpCfgWrite(ref gpio_enable, 1, cbThy1GPIO1, cbThy1Gp1Func, cbThy1Gp1Val, tbThy1Gp1PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 2, cbThy1GPIO2, cbThy1Gp2Func, cbThy1Gp2Val, tbThy1Gp2PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 3, cbThy1GPIO3, cbThy1Gp3Func, cbThy1Gp3Val, tbThy1Gp3PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 4, cbThy1GPIO4, cbThy1Gp4Func, cbThy1Gp4Val, tbThy1Gp4PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 5, cbThy1GPIO5, cbThy1Gp5Func, cbThy1Gp5Val, tbThy1Gp5PWMperiod);
-            Thy1GpCfgWrite(ref gpio_enable, 6, cbThy1GPIO6, cbThy1Gp6Func, cbThy1Gp6Val, tbThy1Gp6PWMperiod);
-            if (gpio_enable.Any() == false)
+            Thy1GpCfgWrite(ref configBlocks, 1, cbThy1GPIO1, cbThy1Gp1Func, cbThy1Gp1Val, tbThy1Gp1PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 2, cbThy1GPIO2, cbThy1Gp2Func, cbThy1Gp2Val, tbThy1Gp2PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 3, cbThy1GPIO3, cbThy1Gp3Func, cbThy1Gp3Val, tbThy1Gp3PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 4, cbThy1GPIO4, cbThy1Gp4Func, cbThy1Gp4Val, tbThy1Gp4PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 5, cbThy1GPIO5, cbThy1Gp5Func, cbThy1Gp5Val, tbThy1Gp5PWMperiod);
+            Thy1GpCfgWrite(ref configBlocks, 6, cbThy1GPIO6, cbThy1Gp6Func, cbThy1Gp6Val, tbThy1Gp6PWMperiod);
+            if (configBlocks.Any() == false)
             {
                 outputMessage("No GPIO selected", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                 return;
             }
 
             // Same pin layout as the local config set, sent to the destination address.
-            packet txPacket = thyone1Obj.getRemGPIOCfgSet(destAddr, gpio_enable.ToArray());
+            packet txPacket = thyone1Obj.getRemGPIOCfgSet(destAddr, configBlocks.ToArray());
             packetstoprint.Enqueue(new(txPacket, MessageType.sent, DateTime.Now));
             packet? rxData = null;
             transmitPacket(txPacket, thyone1Obj.TIME_OUT_MS, ref rxData);

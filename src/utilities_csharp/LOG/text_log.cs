@@ -41,7 +41,7 @@ namespace utilities_csharp.LOG
 
         public readonly string FORMAT_TIME = "[HH:mm:ss.fff]";
 
-        private delegate void delprinttext(log_queue_text_t type);
+        private delegate void delprinttext(log_queue_text_t entry);
         private delegate void delvoid();
 
 
@@ -103,10 +103,10 @@ namespace utilities_csharp.LOG
             {
                 if (richTextBox.Text != null && richTextBox.Text != string.Empty)
                 {
-                    string clipText = richTextBox.SelectedText;
-                    if (clipText == string.Empty)
+                    string textToSave = richTextBox.SelectedText;
+                    if (textToSave == string.Empty)
                     {
-                        clipText = richTextBox.Text; // if nothing was selected save all the text
+                        textToSave = richTextBox.Text; // if nothing was selected save all the text
                     }
 
                     // The dialog is modal and shown on the UI thread, so a caller from another
@@ -118,7 +118,7 @@ namespace utilities_csharp.LOG
 
                     if (sfd.ShowDialog() == DialogResult.OK)
                     {
-                        File.WriteAllText(sfd.FileName, clipText);
+                        File.WriteAllText(sfd.FileName, textToSave);
                     }
                 }
             }
@@ -144,10 +144,10 @@ namespace utilities_csharp.LOG
             {
                 try
                 {
-                    log_queue_text_t type;
-                    if (log_queue_text.TryDequeue(out type))
+                    log_queue_text_t entry;
+                    if (log_queue_text.TryDequeue(out entry))
                     {
-                        printText(type);
+                        printText(entry);
                     }
                     else
                     {
@@ -195,22 +195,22 @@ namespace utilities_csharp.LOG
         }
         public void LOG(string text, bool timeStamp, Color c, Sent_t sent_received)
         {
-            log_queue_text_t type = new log_queue_text_t();
-            type.color = c;
-            type.text = text;
-            type.sent_received = sent_received;
+            log_queue_text_t entry = new log_queue_text_t();
+            entry.color = c;
+            entry.text = text;
+            entry.sent_received = sent_received;
             if (timeStamp)
             {
-                type.timeStamp = DateTime.Now;
+                entry.timeStamp = DateTime.Now;
             }
             else
             {
                 // DateTime.MinValue marks an entry without timestamp; printText pads with blanks
                 // instead.
-                type.timeStamp = DateTime.MinValue;
+                entry.timeStamp = DateTime.MinValue;
             }
 
-            log_queue_text.Enqueue(type);
+            log_queue_text.Enqueue(entry);
 
             // Only interrupts when the thread is asleep, so a busy thread is not woken repeatedly;
             // the flag is cleared first to avoid a second interrupt from another caller.
@@ -230,12 +230,12 @@ namespace utilities_csharp.LOG
         /// </summary>
         public void LOG(string text, DateTime timeStamp, Color c)
         {
-            log_queue_text_t type = new log_queue_text_t();
-            type.color = c; ;
-            type.text = text;
-            type.timeStamp = timeStamp;
+            log_queue_text_t entry = new log_queue_text_t();
+            entry.color = c; ;
+            entry.text = text;
+            entry.timeStamp = timeStamp;
 
-            log_queue_text.Enqueue(type);
+            log_queue_text.Enqueue(entry);
 
             lock (log_queue_text)
             {
@@ -250,15 +250,15 @@ namespace utilities_csharp.LOG
         /// <summary>
         /// Thread safe update on UI
         /// </summary>
-        /// <param name="type">Struct holding text and color</param>
-        private void printText(log_queue_text_t type)
+        /// <param name="entry">Struct holding text and color</param>
+        private void printText(log_queue_text_t entry)
         {
             if (richTextBox.InvokeRequired)
             {
                 delprinttext d = new delprinttext(printText);
                 // Invoke blocks the log thread until the UI thread has written the line, so
                 // entries appear in queue order.
-                richTextBox.Invoke(d, new object[] { type });
+                richTextBox.Invoke(d, new object[] { entry });
 
             }
             else
@@ -286,9 +286,9 @@ namespace utilities_csharp.LOG
 
                 richTextBox.SelectionAlignment = HorizontalAlignment.Left;
                 richTextBox.SelectionColor = DEFAULT_COLOR;
-                if (type.timeStamp != DateTime.MinValue)
+                if (entry.timeStamp != DateTime.MinValue)
                 {
-                    richTextBox.AppendText(type.timeStamp.ToString(FORMAT_TIME));
+                    richTextBox.AppendText(entry.timeStamp.ToString(FORMAT_TIME));
                 }
                 else
                 {
@@ -298,7 +298,7 @@ namespace utilities_csharp.LOG
 
                 string output = string.Empty;
 
-                switch (type.sent_received)
+                switch (entry.sent_received)
                 {
                     case Sent_t.TRANSMITTED:
                         output += " => ";
@@ -315,14 +315,14 @@ namespace utilities_csharp.LOG
                     default:
                     case Sent_t.LOGTEXT:
                         output += "      ";
-                        richTextBox.SelectionColor = type.color;
+                        richTextBox.SelectionColor = entry.color;
                         break;
 
                 }
 
                 // Line breaks are removed so each entry stays on one line and the line count used
                 // for trimming matches the entry count.
-                output += type.text.Replace("\r", "").Replace("\n", "");
+                output += entry.text.Replace("\r", "").Replace("\n", "");
                 
 
 
