@@ -257,7 +257,7 @@ namespace smartCommander
         public packet getUSsetBaudRate(byte[] baud)
         {
             byte[] pl = new byte[5];
-            pl[0] = (byte)0x00;
+            pl[0] = (byte)usersettings.UART_Baudrate;
             Array.Copy(baud, 0, pl, 1, 4);
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 5, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -265,7 +265,7 @@ namespace smartCommander
         public packet getUSsetUartTimeout(byte uartTimeout)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x15;
+            pl[0] = (byte)usersettings.UART_Timeout;
             pl[1] = uartTimeout;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -274,7 +274,7 @@ namespace smartCommander
         {
             // The payload length follows etx0.Length. An empty array sends only the setting index.
             byte[] pl = new byte[etx0.Length + 1];
-            pl[0] = 0x13;
+            pl[0] = (byte)usersettings.UART_ETX_Character0;
             Array.Copy(etx0, 0, pl, 1, etx0.Length);
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, (ushort)pl.Length, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -282,7 +282,7 @@ namespace smartCommander
         public packet getUSsetUartEtxCharacter1(byte etx1)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x14;
+            pl[0] = (byte)usersettings.UART_ETX_Character1;
             pl[1] = etx1;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -294,7 +294,7 @@ namespace smartCommander
         public packet getUSsetRfProfile(byte profile)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x01;
+            pl[0] = (byte)usersettings.RADIO_DefaultRfProfile;
             pl[1] = profile;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -302,7 +302,7 @@ namespace smartCommander
         public packet getUSsetTxPower(byte power)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x02;
+            pl[0] = (byte)usersettings.RADIO_DefaultRfTXPower;
             pl[1] = power;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -310,7 +310,7 @@ namespace smartCommander
         public packet getUSsetRfChannel(byte channel)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x03;
+            pl[0] = (byte)usersettings.RADIO_DefaultRfChannel;
             pl[1] = channel;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -318,7 +318,7 @@ namespace smartCommander
         public packet getUSsetAddrMode(byte mode)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x04;
+            pl[0] = (byte)usersettings.MAC_DefaultAddressMode;
             pl[1] = mode;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -326,7 +326,7 @@ namespace smartCommander
         public packet getUSsetRetries(byte nrRetries)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x06;
+            pl[0] = (byte)usersettings.MAC_NumRetrys;
             pl[1] = nrRetries;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -334,7 +334,7 @@ namespace smartCommander
         public packet getUSsetDestNetID(byte netID)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x07;
+            pl[0] = (byte)usersettings.MAC_DefaultDestNetID;
             pl[1] = netID;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -348,7 +348,7 @@ namespace smartCommander
             if (addlen == 1)
             {
                 byte[] pl = new byte[2];
-                pl[0] = 0x08;
+                pl[0] = (byte)usersettings.MAC_DefaultDestAddr;
                 pl[1] = addr[0];
                 packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
                 return returnpkt;
@@ -356,7 +356,7 @@ namespace smartCommander
             else
             {
                 byte[] pl = new byte[3];
-                pl[0] = 0x08;
+                pl[0] = (byte)usersettings.MAC_DefaultDestAddr;
                 pl[1] = addr[0];
                 pl[2] = addr[1];
                 packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 3, pl, getCommandName(CMD_SET_REQ));
@@ -366,7 +366,7 @@ namespace smartCommander
         public packet getUSsetSrcNetID(byte netID)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x0A;
+            pl[0] = (byte)usersettings.MAC_SourceNetID;
             pl[1] = netID;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -376,7 +376,7 @@ namespace smartCommander
             if (addlen == 1)
             {
                 byte[] pl = new byte[2];
-                pl[0] = 0x0B;
+                pl[0] = (byte)usersettings.MAC_SourceAddr;
                 pl[1] = addr[0];
                 packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
                 return returnpkt;
@@ -384,7 +384,7 @@ namespace smartCommander
             else
             {
                 byte[] pl = new byte[3];
-                pl[0] = 0x0B;
+                pl[0] = (byte)usersettings.MAC_SourceAddr;
                 pl[1] = addr[0];
                 pl[2] = addr[1];
                 packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 3, pl, getCommandName(CMD_SET_REQ));
@@ -397,7 +397,7 @@ namespace smartCommander
         public packet getUSsetCfgFlags(byte[] flags)
         {
             byte[] pl = new byte[3];
-            pl[0] = 0x0F;
+            pl[0] = (byte)usersettings.CfgFlags;
             pl[1] = flags[0];
             pl[2] = flags[1];
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 3, pl, getCommandName(CMD_SET_REQ));
@@ -406,7 +406,7 @@ namespace smartCommander
         public packet getUSsetOpMode(byte opmode)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x0E;
+            pl[0] = (byte)usersettings.OpMode;
             pl[1] = opmode;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -414,7 +414,7 @@ namespace smartCommander
         public packet getUSsetOpModeFlags(byte opmode)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x12;
+            pl[0] = (byte)usersettings.OpModeFlags;
             pl[1] = opmode;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -422,7 +422,7 @@ namespace smartCommander
         public packet getUSsetRpFlags(byte[] flags)
         {
             byte[] pl = new byte[3];
-            pl[0] = 0x10;
+            pl[0] = (byte)usersettings.RpFlags;
             pl[1] = flags[0];
             pl[2] = flags[1];
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 3, pl, getCommandName(CMD_SET_REQ));
@@ -431,7 +431,7 @@ namespace smartCommander
         public packet getUSsetRpSlots(byte nrSlots)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x11;
+            pl[0] = (byte)usersettings.RP_NumSlots;
             pl[1] = nrSlots;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -439,7 +439,7 @@ namespace smartCommander
         public packet getUSsetLBTObservationPeriod(byte observationPeriod)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x1A;
+            pl[0] = (byte)usersettings.LBT_ObservationPeriod;
             pl[1] = observationPeriod;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
@@ -447,7 +447,7 @@ namespace smartCommander
         public packet getUSsetLBTThreshold(byte threshold)
         {
             byte[] pl = new byte[2];
-            pl[0] = 0x1B;
+            pl[0] = (byte)usersettings.LBT_Threshold;
             pl[1] = threshold;
             packet returnpkt = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, pl, getCommandName(CMD_SET_REQ));
             return returnpkt;
