@@ -258,7 +258,7 @@ namespace moduleforms {
 
 		private void comboBoxwMBusMode_SelectedIndexChanged(object sender, EventArgs e) {
 			// The frame format can only be picked when the second mode entry is selected.
-			comboBoxwMBusFrameFormat.Enabled = comboBoxwMBusMode.SelectedIndex == 1 ? true : false;
+			comboBoxwMBusFrameFormat.Enabled = comboBoxwMBusMode.SelectedIndex == 1;
 		}
 		#endregion
 

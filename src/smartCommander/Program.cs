@@ -181,7 +181,7 @@ namespace smartCommander
                    packet responsePacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
 
                    //transmit the command
-                   transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
+                   transmitPacket(outputPacket, 5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
 
                    //flush any received messages
                    FlushMouseMessages();
@@ -661,7 +661,7 @@ namespace smartCommander
                     packet responsePacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
 
                     //transmit the command
-                    transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
+                    transmitPacket(outputPacket, 5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
 
                     //flush any received messages
                     FlushMouseMessages();
@@ -828,7 +828,7 @@ namespace smartCommander
                     packet responsePacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
 
                     //transmit the command
-                    transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
+                    transmitPacket(outputPacket, 5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
 
                     //flush any received messages
                     FlushMouseMessages();
@@ -1025,7 +1025,7 @@ namespace smartCommander
                     packet responsePacket = new packet(packet.Cmd_Format_t.Invalid, string.Empty);
 
                     //transmit the command
-                    transmitPacket(outputPacket, (int)5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
+                    transmitPacket(outputPacket, 5000, new byte[] { 62, 13, 10 }, ref responsePacket, false);
 
                     //flush any received messages
                     FlushMouseMessages();

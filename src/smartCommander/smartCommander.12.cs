@@ -598,7 +598,7 @@ namespace smartCommander
                         packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(new packet(packet.Cmd_Format_t.Transparent, (ushort)payload[0].Length, payload[i - 1], "Transparent data"), MessageType.sent, DateTime.Now));
 
                         //transmit
-                        transmitPacket(payload[i - 1], 5000, (byte[])null, ref receivedPacket, false);
+                        transmitPacket(payload[i - 1], 5000, null, ref receivedPacket, false);
                     }
 
                     stopwatch.Stop();

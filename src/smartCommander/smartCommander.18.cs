@@ -663,7 +663,7 @@ namespace smartCommander {
             // The combo box items were added from rfChannels in order, so the selected index maps
             // straight back to the channel value.
             byte ch = thadeusObj.rfChannels[cbThaRTChannel.SelectedIndex];
-            var package = thadeusObj.getRTSetChannel((byte)ch);
+            var package = thadeusObj.getRTSetChannel(ch);
 
             packetstoprint.Enqueue(new Tuple<packet, smartCommander.MessageType, DateTime>(package, smartCommander.MessageType.sent, DateTime.Now));
 

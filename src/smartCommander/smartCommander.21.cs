@@ -53,13 +53,13 @@ namespace smartCommander
             {
                 // Transparent mode sends with no address and no net ID.
                 case ((int)thyone_1.addressModes.transparent):
-                    addrMode = (byte)(int)thyone_1.addressModes.transparent;
+                    addrMode = (byte)thyone_1.addressModes.transparent;
                     netID = 0;
                     destAddr = null;
                     break;
                 // Net mode sends with net ID 0 and only a one-byte destination.
                 case ((int)thyone_1.addressModes.net):
-                    addrMode = (byte)(int)thyone_1.addressModes.net;
+                    addrMode = (byte)thyone_1.addressModes.net;
                     netID = 0;
                     destAddr = new byte[1];
                     if (!byte.TryParse(tbThemistoDataDestAddr.Text, out destAddr[0]))
@@ -70,7 +70,7 @@ namespace smartCommander
                     break;
                 // Group mode needs both a one-byte destination and a net ID.
                 case ((int)thyone_1.addressModes.group):
-                    addrMode = (byte)(int)thyone_1.addressModes.group;
+                    addrMode = (byte)thyone_1.addressModes.group;
                     destAddr = new byte[1];
                     if (!byte.TryParse(tbThemistoDataDestAddr.Text, out destAddr[0]))
                     {
@@ -86,7 +86,7 @@ namespace smartCommander
                 // Unicast takes a 16-bit address (0-65535) plus a net ID. BitConverter writes it
                 // in machine byte order, so 258 gives { 2, 1 } on a little-endian PC.
                 case ((int)thyone_1.addressModes.unicast):
-                    addrMode = (byte)(int)thyone_1.addressModes.unicast;
+                    addrMode = (byte)thyone_1.addressModes.unicast;
                     destAddr = new byte[2];
                     ushort n;
                     if (!ushort.TryParse(tbThemistoDataDestAddr.Text, out n))

@@ -660,10 +660,7 @@ namespace smartCommander
         {
             public int lastentry;
             public int MAX_WAIT_TIME_MS = 1000;
-            /// <summary>
-            /// Sized by MAX_MODULERESPONSE, which is 5, the same value as MAX_DATAINDICATIONS.
-            /// </summary>
-            public CMD_DataIndication_Entry_t[] message = new CMD_DataIndication_Entry_t[MAX_MODULERESPONSE];
+            public CMD_DataIndication_Entry_t[] message = new CMD_DataIndication_Entry_t[MAX_DATAINDICATIONS];
         }
 
         //////////////////////////////////////////////////

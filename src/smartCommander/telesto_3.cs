@@ -222,7 +222,7 @@ namespace smartCommander
         }
         public packet getUSsetUartTimeout(byte uartTimeout)
         {
-            return new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, new byte[] { (byte)usersettings.UART_Timeout, (byte)uartTimeout }, getCommandName(CMD_SET_REQ));
+            return new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 2, new byte[] { (byte)usersettings.UART_Timeout, uartTimeout }, getCommandName(CMD_SET_REQ));
         }
         /// <summary>
         /// The setting index is prepended to the whole etx0 array, so the frame length follows the

@@ -304,7 +304,7 @@ namespace smartCommander
         public packet getUSsetBaudRate(byte[] baud)
         {
             byte[] data = new byte[5];
-            data[0] = (byte)(UInt16)usersettings.UART_Baudrate;
+            data[0] = (byte)usersettings.UART_Baudrate;
             Array.Copy(baud, 0, data, 1, 4);
 
             packet packetTx = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 5, data, getCommandName(CMD_SET_REQ));
@@ -324,7 +324,7 @@ namespace smartCommander
         public packet getUSsetUartEtxCharacter0(byte[] etx0)
         {
             byte[] data = new byte[etx0.Length + 1];
-            data[0] = (byte)(UInt16)usersettings.UART_ETX_Character0;
+            data[0] = (byte)usersettings.UART_ETX_Character0;
             Array.Copy(etx0, 0, data, 1, etx0.Length);
             packet packetTx = new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, (ushort)data.Length, data, getCommandName(CMD_SET_REQ));
             return packetTx;

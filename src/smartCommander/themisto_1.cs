@@ -405,7 +405,7 @@ namespace smartCommander
         {
             byte[] b = new byte[2];
             b[0] = (byte)usersettings.OpMode;
-            b[1] = (byte)opmode;
+            b[1] = opmode;
             return new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 0x02, b, getCommandName(CMD_SET_REQ));
         }
 
@@ -414,7 +414,7 @@ namespace smartCommander
         {
             byte[] b = new byte[2];
             b[0] = (byte)usersettings.OpModeFlags;
-            b[1] = (byte)opmode;
+            b[1] = opmode;
             return new packet(START_BYTE, CMD_SET_REQ, packet.Cmd_Format_t.One_length_byte, 0x02, b, getCommandName(CMD_SET_REQ));
         }
 
@@ -477,7 +477,7 @@ namespace smartCommander
             // An addrMode outside 0 to 3 matches no case, and null is returned.
             switch (addrMode)
             {
-                case (byte)0:
+                case 0:
                     {
                         b = new byte[datalen + 1];
                         b[0] = channel;
@@ -485,7 +485,7 @@ namespace smartCommander
                         p = new packet(START_BYTE, CMD_DATA_EX_REQ, packet.Cmd_Format_t.One_length_byte, (ushort)b.Length, b, getCommandName(CMD_DATA_EX_REQ));
                         break;
                     }
-                case (byte)1:
+                case 1:
                     {
                         b = new byte[datalen + 2];
                         b[0] = channel;
@@ -494,7 +494,7 @@ namespace smartCommander
                         p = new packet(START_BYTE, CMD_DATA_EX_REQ, packet.Cmd_Format_t.One_length_byte, (ushort)b.Length, b, getCommandName(CMD_DATA_EX_REQ));
                         break;
                     }
-                case (byte)2:
+                case 2:
                     {
                         b = new byte[datalen + 3];
                         b[0] = channel;
@@ -504,7 +504,7 @@ namespace smartCommander
                         p = new packet(START_BYTE, CMD_DATA_EX_REQ, packet.Cmd_Format_t.One_length_byte, (ushort)b.Length, b, getCommandName(CMD_DATA_EX_REQ));
                         break;
                     }
-                case (byte)3:
+                case 3:
                     {
                         // Header plus data: with mode 3 and 10 data bytes, the payload is 14
                         // bytes.
