@@ -53,7 +53,7 @@ namespace moduleforms {
 
 			packet received = null;
 			// The result and the received packet are not used here.
-			smartCommander.smartCommander.Transmission_Errors tret = mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
+			mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
 
 			mainForm.FlushMouseMessages();
 		}
@@ -63,7 +63,7 @@ namespace moduleforms {
 			mainForm.packetstoprint.Enqueue(new Tuple<packet, smartCommander.smartCommander.MessageType, DateTime>(toSend, smartCommander.smartCommander.MessageType.sent, DateTime.Now));
 
 			packet received = null;
-			smartCommander.smartCommander.Transmission_Errors tret = mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
+			mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
 
 			mainForm.FlushMouseMessages();
 		}
@@ -73,7 +73,7 @@ namespace moduleforms {
 			mainForm.packetstoprint.Enqueue(new Tuple<packet, smartCommander.smartCommander.MessageType, DateTime>(toSend, smartCommander.smartCommander.MessageType.sent, DateTime.Now));
 
 			packet received = null;
-			smartCommander.smartCommander.Transmission_Errors tret = mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
+			mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
 
 			mainForm.FlushMouseMessages();
 		}
@@ -83,7 +83,7 @@ namespace moduleforms {
 			mainForm.packetstoprint.Enqueue(new Tuple<packet, smartCommander.smartCommander.MessageType, DateTime>(toSend, smartCommander.smartCommander.MessageType.sent, DateTime.Now));
 
 			packet received = null;
-			smartCommander.smartCommander.Transmission_Errors tret = mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
+			mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
 
 			mainForm.FlushMouseMessages();
 
@@ -94,7 +94,7 @@ namespace moduleforms {
 			mainForm.packetstoprint.Enqueue(new Tuple<packet, smartCommander.smartCommander.MessageType, DateTime>(toSend, smartCommander.smartCommander.MessageType.sent, DateTime.Now));
 
 			packet received = null;
-			smartCommander.smartCommander.Transmission_Errors tret = mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
+			mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
 
 			mainForm.FlushMouseMessages();
 		}
@@ -170,7 +170,7 @@ namespace moduleforms {
 				mainForm.packetstoprint.Enqueue(new Tuple<packet, smartCommander.smartCommander.MessageType, DateTime>(toSend, smartCommander.smartCommander.MessageType.sent, DateTime.Now));
 
 				packet received = null;
-				smartCommander.smartCommander.Transmission_Errors tret = mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
+				mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
 
 				mainForm.FlushMouseMessages();
 			}
@@ -185,7 +185,7 @@ namespace moduleforms {
 				mainForm.packetstoprint.Enqueue(new Tuple<packet, smartCommander.smartCommander.MessageType, DateTime>(toSend, smartCommander.smartCommander.MessageType.sent, DateTime.Now));
 
 				packet received = null;
-				smartCommander.smartCommander.Transmission_Errors tret = mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
+				mainForm.transmitPacket(toSend, _metisEobj.TIME_OUT_MS, ref received);
 
 				mainForm.FlushMouseMessages();
 			} else {

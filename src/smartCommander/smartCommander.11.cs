@@ -627,9 +627,8 @@ namespace smartCommander
 				// Typed "\r" and "\n" escapes are turned into real CR and LF characters before
 				// conversion to bytes.
 				byte[] payload = ascii_hex.Ascii2Hex(textBoxStephano1SendRaw.Text.Replace("\\r", "\r").Replace("\\n", "\n"));
-				int payloadlength = payload.Length;
 				// The payload length is cast to ushort, so the text must stay under 65536 bytes.
-				temppkt = new packet(packet.Cmd_Format_t.Transparent, (ushort)payloadlength, payload, "transparent");
+				temppkt = new packet(packet.Cmd_Format_t.Transparent, (ushort)payload.Length, payload, "transparent");
 			}
 			else
 			{

@@ -92,7 +92,7 @@ namespace smartCommander
             }
                    
             /* Start off a separate task that does the sending and finishes after all messages have been sent. */
-            Task myTask = Task.Run(() =>
+            await Task.Run(() =>
             {
                 Stopwatch sw = new Stopwatch();
                 // The wait cursor is set here and not cleared inside this task; FlushMouseMessages
@@ -126,7 +126,6 @@ namespace smartCommander
                 }
                 FlushMouseMessages();
             });
-            await myTask;
 
         }
 

@@ -320,7 +320,6 @@ namespace smartCommander {
             packet packetToSend = null;
             int pktInterval = 0;
             List<byte[]> DataPktContent = new List<byte[]>(0);
-            Random random = new Random();
             if (DataTransmission_GetFieldContent(ref pktInterval, ref DataPktContent) == false) {
                 return;
             }
@@ -399,7 +398,6 @@ namespace smartCommander {
             packet packetToSend = null;
             int pktInterval = 0;
             List<byte[]> DataPktContent = new List<byte[]>(0);
-            Random random = new Random();
             if (DataTransmission_GetFieldContent(ref pktInterval, ref DataPktContent) == false) {
                 return;
             }
@@ -747,7 +745,6 @@ namespace smartCommander {
             packet packetToSend = null;
             int pktInterval = 0;
             List<byte[]> DataPktContent = new List<byte[]>(0);
-            Random random = new Random();
             if (DataTransmission_GetFieldContent(ref pktInterval, ref DataPktContent) == false) {
                 return;
             }

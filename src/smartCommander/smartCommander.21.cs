@@ -314,9 +314,8 @@ namespace smartCommander
                         // The combo index selects a baud-rate value in enum declaration order. The
                         // flow-control and parity flags are ORed into the same byte.
                         int selected = this.cbThy1USparam.SelectedIndex;
-                        thyone_1.uartConfig uperSec = thyone_1.uartConfig.baud_115200;
                         byte[] data = new byte[1];
-                        data[0] = (byte)(Enum.GetValues(uperSec.GetType()).GetValue(selected));
+                        data[0] = (byte)(Enum.GetValues(typeof(thyone_1.uartConfig)).GetValue(selected));
                         if (this.checkBoxThyFlowCtrl.Checked)
                             data[0] |= this.thyone1Obj.UARTCONFIGINDEX_FLOWCONTROL_FLAG;
                         if (this.checkBoxThyParity.Checked)

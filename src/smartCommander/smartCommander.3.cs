@@ -636,8 +636,7 @@ namespace smartCommander
                     Stream myStream;
                     if ((myStream = SavedFile1.OpenFile()) != null)
                     {
-                        string myData = "";
-                        myData = l.Text;
+                        string myData = l.Text;
                         // An empty window still creates the file, but with no content.
                         if (myData.Length != 0)
                         {

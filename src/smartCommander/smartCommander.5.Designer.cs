@@ -142,7 +142,6 @@ namespace smartCommander
             int pktInterval = 0;
             List<byte[]>? payload = new List<byte[]>();
 
-            Random rd = new Random();
 
             if (!DataTransmission_GetFieldContent(ref pktInterval, ref payload))
             {
@@ -199,7 +198,6 @@ namespace smartCommander
             int pktInterval = 0;
             List<byte[]>? payload = new List<byte[]>();
 
-            Random rd = new Random();
 
             if (!DataTransmission_GetFieldContent(ref pktInterval, ref payload))
             {
@@ -348,7 +346,6 @@ namespace smartCommander
             int pktInterval = 0;
             List<byte[]>? payload = new List<byte[]>();
 
-            Random rd = new Random();
 
             if (!DataTransmission_GetFieldContent(ref pktInterval, ref payload))  //parse by line
             {

@@ -370,8 +370,7 @@ namespace utilities_csharp.COMPort
 
         int GetBytesToRead()
         {
-            int bytlen = serialport.BytesToRead;
-            return bytlen;
+            return serialport.BytesToRead;
         }
 
 
