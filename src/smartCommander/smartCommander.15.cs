@@ -62,8 +62,8 @@ namespace smartCommander
             {
                 cbTar2DataChannel.Items.Add(tarvos2Obj.rfChannels[i]);
             }
-            // The channel list is filled in the same order as rfChannels, so a combo index maps
-            // directly to an array entry in the send handlers.
+            // The channel list is filled in the same order as rfChannels; the send handlers read
+            // the selected channel's text.
             cbTar2DataChannel.SelectedIndex = 6;
 
             cbTar2RTPower.Items.Clear();

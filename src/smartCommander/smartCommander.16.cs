@@ -141,9 +141,9 @@ namespace smartCommander
                     // then fails to send still shows as sent.
                     packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>((packet)toSend, MessageType.sent, DateTime.Now));
                     packet? responsePkt = null;
-                    // Sent with TRANSMIT_WITHOUT_WAIT, so each packet goes out without waiting for
-                    // a device response; only an Error result stops the burst, any other result
-                    // continues to the next packet.
+                    // Waits up to the module's timeout for the data confirmation, whose command
+                    // byte TRANSMIT_WITHOUT_WAIT holds; only an Error result stops the burst, any
+                    // other result continues to the next packet.
                     Transmission_Errors error = transmitPacket(toSend, tarvos3Obj.TIME_OUT_MS, (byte)Transmission_Flags.TRANSMIT_WITHOUT_WAIT, ref responsePkt, false);
                     stopWatch.Stop();
 

@@ -118,8 +118,8 @@ namespace smartCommander
                     toSend = this.themisto1Obj.getCmdDatExReq(payload[pktCount - 1], (UInt16)payload[0].Length, channel, addrMode, netID, destAddr);
                     this.packetstoprint.Enqueue(Tuple.Create(toSend, MessageType.sent, DateTime.Now));
                     packet receivedPacket = null;
-                    // The wait uses the module's own timeout, and invalid-packet messages are not
-                    // printed for replies to data requests.
+                    // The wait uses the module's own timeout, and replies stored before this
+                    // request are not cleared.
                     Transmission_Errors transmission_Error = this.transmitPacket(toSend, this.themisto1Obj.TIME_OUT_MS, themisto1Obj.datatransmission_response, ref receivedPacket, false);
                     timer.Stop();
                     // An error stops the rest of the series; the packets already sent stay in the

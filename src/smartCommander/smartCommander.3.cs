@@ -291,9 +291,8 @@ namespace smartCommander
                     // default serial settings into the combo boxes. Array.IndexOf returns -1 when
                     // a default is not in the matching array, which clears the selection.
                     metiseForm1.initMetisETab();
-                    // metisEobj is read here, but it is created only in the second switch below.
-                    // On a selection change that disposed it above, this line runs while the field
-                    // is null.
+                    // initMetisETab creates metisEobj when it does not exist, also after a
+                    // selection change disposed it above, so it is set here.
                     cbBaudRate.SelectedIndex = Array.IndexOf(baudRates, metiseForm1.metisEobj.defaultBaudRate);
                     cbParity.SelectedIndex = Array.IndexOf(parity, metiseForm1.metisEobj.defaultParity);
                     cbFlowControl.SelectedIndex = Array.IndexOf(flowControl, metiseForm1.metisEobj.defaultFlowControl);

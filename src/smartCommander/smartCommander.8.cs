@@ -25,12 +25,6 @@ namespace smartCommander
 
         proteus_4 proteus4Obj = null!;
 
-        /// <summary>
-        /// Filled from the UI thread and from the Task.Run worker in buttonProt4TxData_Click, so it
-        /// has to be a concurrent queue. Each entry holds the packet, its direction and the time it
-        /// was queued.
-        /// </summary>
-
         private void buttonProt4Disconnect_Click(object sender, EventArgs e)
         {
             byte connID;

@@ -102,8 +102,8 @@ namespace smartCommander
                     // Only that entry needs a PHY choice.
                     if (cbProt4VendorOption.SelectedIndex == 1)
                     {
-                        // The list is not cleared before adding, so choosing SetPhy more than once
-                        // repeats the PHY entries. The order must match dtmvendorCommandSetPhy,
+                        // Any other option clears the list (below), so the PHY entries are added
+                        // once. The order must match dtmvendorCommandSetPhy,
                         // because the selected index is used to look up the PHY byte.
                         cbProt4VendorComm.Items.Add("1 MBit");
                         cbProt4VendorComm.Items.Add("2 MBit");

@@ -57,6 +57,11 @@ namespace smartCommander
         readonly string[] flowControl = new string[] { "none", "rts/cts" };
 
         public bool packetstoprint_quiet = false;
+        /// <summary>
+        /// Filled from the UI thread and from the Task.Run worker in buttonProt4TxData_Click, so it
+        /// has to be a concurrent queue. Each entry holds the packet, its direction and the time it
+        /// was queued.
+        /// </summary>
         public ConcurrentQueue<Tuple<packet, MessageType, DateTime>> packetstoprint = new();
         //UI
         private string[] StartArguments;

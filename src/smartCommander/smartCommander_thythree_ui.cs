@@ -129,8 +129,8 @@ namespace smartCommander
                 outputMessage("No GPIO selected", GlobalData.GlobalVar.MESSAGE_COLOR_WARNING);
                 return;
             }
-            // The enable byte built up by Thy1GpRd goes in front of the pin list, so the packet
-            // carries the enable value first and then one entry per selected pin.
+            // The block length counted up by Thy1GpRd goes in front of the pin list, so the packet
+            // carries the number of pins first and then one entry per selected pin.
             gpio_read_addr.Insert(0, blockLen);
 
             packet txPacket = thyone1Obj.getGPIORemRead(destAddr, gpio_read_addr.ToArray());

@@ -31,7 +31,7 @@ THYONE_SOURCE = [0x11, 0x22, 0x33, 0x44]
 THYONE = {cmd: ([cmd | 0x40, 0xC4], 0x84, skip, THYONE_SOURCE, True)
           for cmd, skip in ((0x04, 0), (0x05, 0), (0x06, 0), (0x07, 1), (0x08, 4))}
 
-# Module -> (length bytes, data requests)
+# Module -> (length bytes, data requests[, follow-ups: request -> indication sent after its answer])
 MODULES = {name: (1, ONE_BYTE_FAMILY) for name in (
     "Tarvos_1", "Tarvos_2", "Tarvos_3", "Telesto_1", "Telesto_2", "Telesto_3", "Thebe_1", "Thebe_2",
     "Themisto_1", "Titania", "Thadeus", "Thalassa", "Triton")}
