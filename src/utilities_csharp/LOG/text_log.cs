@@ -212,16 +212,7 @@ namespace utilities_csharp.LOG
 
             log_queue_text.Enqueue(entry);
 
-            // Only interrupts when the thread is asleep, so a busy thread is not woken repeatedly;
-            // the flag is cleared first to avoid a second interrupt from another caller.
-            lock (log_queue_text)
-            {
-                if (isSleepingLogThread)
-                {
-                    isSleepingLogThread = false;
-                    LOGThread.Interrupt();
-                }
-            }
+            WakeLogThread();
         }
 
         /// <summary>
@@ -237,6 +228,16 @@ namespace utilities_csharp.LOG
 
             log_queue_text.Enqueue(entry);
 
+            WakeLogThread();
+        }
+
+        /// <summary>
+        /// Interrupts the log thread only when it is asleep, so a busy thread is not woken repeatedly;
+        /// the flag is cleared first to avoid a second interrupt from another caller. The lock is the
+        /// one the thread's empty check takes, so an entry queued just before it sleeps still wakes it.
+        /// </summary>
+        private void WakeLogThread()
+        {
             lock (log_queue_text)
             {
                 if (isSleepingLogThread)
