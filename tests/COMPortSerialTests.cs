@@ -27,10 +27,21 @@ namespace smartCommander.Tests
             string slave = Marshal.PtrToStringAnsi(ptsname(master))!;
 
             List<byte> received = new();
+            ManualResetEventSlim firstChunk = new ManualResetEventSlim();
             COMPort_Serial port = new COMPort_Serial();
             try
             {
-                Assert.Equal(COMPort_Interface_Errors.OK, port.Open(new COMPort_init_t(), slave, b => { lock (received) { received.AddRange(b); } return true; }, 0, out string status));
+                // The handler takes its time over the first chunk: the next one is handed on after it, not beside it.
+                Assert.Equal(COMPort_Interface_Errors.OK, port.Open(new COMPort_init_t(), slave, b =>
+                {
+                    if (!firstChunk.IsSet)
+                    {
+                        firstChunk.Set();
+                        Thread.Sleep(300);
+                    }
+                    lock (received) { received.AddRange(b); }
+                    return true;
+                }, 0, out string status));
 
                 Assert.Equal(COMPort_Interface_Errors.OK, port.WriteBytes(new byte[] { 0x02, 0x0D, 0x00, 0x0F }, 4, out int sent));
                 byte[] buf = new byte[16];
@@ -38,13 +49,15 @@ namespace smartCommander.Tests
                 Assert.Equal(new byte[] { 0x02, 0x0D, 0x00, 0x0F }, buf.Take(n).ToArray());
 
                 write(master, new byte[] { 0x02, 0x4D, 0x01, 0xC4, 0x8A }, (IntPtr)5);
-                for (int i = 0; i < 200 && received.Count < 5; i++)
+                Assert.True(firstChunk.Wait(2000));
+                write(master, new byte[] { 0x02, 0x40, 0x01, 0x00, 0x43 }, (IntPtr)5);
+                for (int i = 0; i < 200 && received.Count < 10; i++)
                 {
                     Thread.Sleep(10);
                 }
                 lock (received)
                 {
-                    Assert.Equal(new byte[] { 0x02, 0x4D, 0x01, 0xC4, 0x8A }, received.ToArray());
+                    Assert.Equal(new byte[] { 0x02, 0x4D, 0x01, 0xC4, 0x8A, 0x02, 0x40, 0x01, 0x00, 0x43 }, received.ToArray());
                 }
             }
             finally

@@ -182,26 +182,27 @@ namespace utilities_csharp.COMPort
             if (SetFlowControl(init.flowcontrol) != COMPort_Interface_Errors.OK)
             { status = "Flow control not ok"; return COMPort_Interface_Errors.Error; }
 
-            // Konfiguriert COM Port
-            serialport = new SerialPort(selectedComPort, baudrate, parity, databit, stopbit);
-            // Bytes with a parity error are passed through unchanged rather than replaced. Mono does
-            // not implement this setting and throws; its ports then keep their default.
-            try { serialport.ParityReplace = 0; } catch (NotImplementedException) { }
-            serialport.ReadTimeout = 1000; // timeout of 1 s (maybe different than the other devcices)
-            serialport.Handshake = handshake;
-
-
-            if (serialport != null)
-            {
-                // A port that is still open is closed before its settings are applied again.
-                if (serialport.IsOpen)
-                {
-                    serialport.Close(); // schließe bevor der rest konfiguriert wird
-                }
-            }
-
             try
             {
+                // Konfiguriert COM Port; settings the port rejects (stop bits None) throw here and
+                // fail the open like the port itself.
+                serialport = new SerialPort(selectedComPort, baudrate, parity, databit, stopbit);
+                // Bytes with a parity error are passed through unchanged rather than replaced. Mono does
+                // not implement this setting and throws; its ports then keep their default.
+                try { serialport.ParityReplace = 0; } catch (NotImplementedException) { }
+                serialport.ReadTimeout = 1000; // timeout of 1 s (maybe different than the other devcices)
+                serialport.Handshake = handshake;
+
+
+                if (serialport != null)
+                {
+                    // A port that is still open is closed before its settings are applied again.
+                    if (serialport.IsOpen)
+                    {
+                        serialport.Close(); // schließe bevor der rest konfiguriert wird
+                    }
+                }
+
                 serialport.Open();
             }
             catch
@@ -343,27 +344,39 @@ namespace utilities_csharp.COMPort
         {
             // At most 1024 bytes are delivered per read; more bytes wait for the next pass.
             byte[] buffer = new byte[1024];
+            // The stream and the handler are taken when the read starts: Close may set the fields to
+            // null before the callback runs.
+            System.IO.Stream stream = serialport.BaseStream;
+            Func<byte[], bool> process = processRxBytesfunc;
+            using ManualResetEvent handedOn = new ManualResetEvent(false);
 
             (new Action(delegate ()
             {
-                serialport.BaseStream.BeginRead(buffer, 0, buffer.Length, (IAsyncResult ar) =>
+                stream.BeginRead(buffer, 0, buffer.Length, (IAsyncResult ar) =>
                 {
                     try
                     {
-                        int actualLength = serialport.BaseStream.EndRead(ar);
+                        int actualLength = stream.EndRead(ar);
                         if (actualLength > 0)
                         {
                             byte[] received = new byte[actualLength];
                             Buffer.BlockCopy(buffer, 0, received, 0, actualLength);
-                            processRxBytesfunc(received); // notwendig um die Daten weiterzugeben
+                            process(received); // notwendig um die Daten weiterzugeben
                         }
 
                     }
                     catch (System.IO.IOException)
                     { }   // Während der Leseoperation kam es zu einem E/A-Fehler.
-                    // The receive thread waits for this read to finish, so it does not start a
-                    // second read for the bytes this one is taking (that read would time out).
-                }, null).AsyncWaitHandle.WaitOne();
+                    finally
+                    {
+                        handedOn.Set();
+                    }
+                }, null);
+                // The receive thread waits until this read's bytes are handed on, so it does not start
+                // a second read for the bytes this one is taking (that read would time out), and chunks
+                // are handed on one at a time and in order. The read's own wait handle is set before
+                // its callback runs.
+                handedOn.WaitOne();
 
             })).Invoke();
         }
