@@ -68,6 +68,15 @@ namespace smartCommander.Tests
             window.Connect("Thebe_2");
             window.ExpectAnswered("buttonThebe2Rssi", "CMD_RSSI_CNF", "buttonThebe2RTSetPA", "CMD_SET_PAPOWER_CNF");
             window.ExpectRejected("tbThebe2RTNetId", "300", "buttonThebe2RTNetAddr", "Enter valid net ID", "CMD_SET_DESTNETID_REQ");
+
+            // Two packets 2 s apart: the window is not held while the data request waits between them.
+            window.Text("tbDataTransmissionPayload", "Hi");
+            window.Text("tbDataTransmissionCount", "2");
+            window.Text("tbDataTransmissionInterval", "2000");
+            System.Diagnostics.Stopwatch click = System.Diagnostics.Stopwatch.StartNew();
+            window.Click("buttonThebe2CmdDataReq");
+            Assert.True(click.ElapsedMilliseconds < 2000, click.ElapsedMilliseconds.ToString());
+            Assert.True(window.WaitFor(() => window.Commands.Split(new[] { "CMD_DATA_CNF" }, StringSplitOptions.None).Length == 3), window.Commands + window.Messages);
         }
 
         [Fact]

@@ -311,7 +311,7 @@ namespace smartCommander
             FlushMouseMessages();
         }
 
-        private void buttonThebe2CmdDataReq_Click(object sender, EventArgs e)
+        private async void buttonThebe2CmdDataReq_Click(object sender, EventArgs e)
         {
             packet? toSend = null;
             int pktInterval = 0;
@@ -338,29 +338,32 @@ namespace smartCommander
                 return;
             }
 
-            /* Start the transmission */
-            System.Diagnostics.Stopwatch pktTransmissionTimer = new();
-            WaitCursorSet(true);
-            for (int i = 1; i <= payload.Count(); i++)
+            await Task.Run(() =>
             {
-                pktTransmissionTimer.Restart();
-                toSend = thebe2Obj.getCmdDataReq(payload[i - 1], (ushort)payload[0].Length);
+                /* Start the transmission */
+                System.Diagnostics.Stopwatch pktTransmissionTimer = new();
+                WaitCursorSet(true);
+                for (int i = 1; i <= payload.Count(); i++)
+                {
+                    pktTransmissionTimer.Restart();
+                    toSend = thebe2Obj.getCmdDataReq(payload[i - 1], (ushort)payload[0].Length);
 
-                packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
+                    packetstoprint.Enqueue(new Tuple<packet, MessageType, DateTime>(toSend, MessageType.sent, DateTime.Now));
 
-                packet? rcvd = null;
-                Transmission_Errors status = transmitPacket(toSend, thebe2Obj.TIME_OUT_MS, ref rcvd);
+                    packet? rcvd = null;
+                    Transmission_Errors status = transmitPacket(toSend, thebe2Obj.TIME_OUT_MS, ref rcvd);
 
-                pktTransmissionTimer.Stop();
+                    pktTransmissionTimer.Stop();
 
-                if (Transmission_Errors.Error == status)
-                    break;
+                    if (Transmission_Errors.Error == status)
+                        break;
 
-                if (payload.Count() != i)
-                    System.Threading.Thread.Sleep(Math.Max(pktInterval - (int)pktTransmissionTimer.ElapsedMilliseconds, 0));
-            }
+                    if (payload.Count() != i)
+                        System.Threading.Thread.Sleep(Math.Max(pktInterval - (int)pktTransmissionTimer.ElapsedMilliseconds, 0));
+                }
 
-            FlushMouseMessages();
+                FlushMouseMessages();
+            });
         }
 
         private async void buttonThebe2CmdDataExReq_Click(object sender, EventArgs e)
